@@ -166,6 +166,7 @@ namespace NCLA
             {
                 // Work is posted to the UI context so the grids and charts are touched on the UI
                 // thread; if no context was captured nothing refreshes.
+                SetStatus(Status.StartResfresh);
                 _context?.Post(s =>
                 {
                     Application.DoEvents();
@@ -229,6 +230,7 @@ namespace NCLA
                     }
 
                     _frmProgress.Visible = false;
+                    SetStatus(Status.EndRefresh);
                     // Restarts reloading after a 2000 ms delay; this is only reached when no
                     // report throws, otherwise the timer stays stopped.
                     _reloader._reloadTimer.Change(2000, _reloader._interval);

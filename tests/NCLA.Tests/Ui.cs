@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Concurrent;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using NCLA.Classes;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace NCLA.Tests
+{
+    /// <summary>
+    /// Runs test bodies on one long-lived UI thread and reaches MainForm's private parts.
+    /// </summary>
+    internal static class Ui
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (var action in Work.GetConsumingEnumerable()) action();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception failure = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                Work.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception e) { failure = e; }
+                    finally { done.Set(); }
+                });
+                done.Wait();
+            }
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        /// <summary>
+        /// Pumps the message queue until the condition holds.
+        /// </summary>
+        public static void WaitFor(Func<bool> condition, string what, int seconds = 20)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < until, "timed out waiting for " + what);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public static void Pump(int milliseconds)
+        {
+            var until = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public static T Get<T>(object target, string name)
+        {
+            var type = target as Type ?? target.GetType();
+            var field = type.GetField(name, Any);
+            return (T)(field != null ? field.GetValue(target) : type.GetProperty(name, Any).GetValue(target));
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            try
+            {
+                return target.GetType().GetMethod(name, Any).Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The main window as Program starts it, with a log the test writes opened through the open
+    /// dialog's FileOk.
+    /// </summary>
+    internal sealed class Session : IDisposable
+    {
+        public static readonly DateTime T0 = new DateTime(2026, 12, 13, 10, 0, 0);
+        public readonly MainForm Form = new MainForm();
+        public string LogPath;
+
+        public Session()
+        {
+            Form.Show();
+        }
+
+        public Session(params string[] lines) : this()
+        {
+            Open(lines);
+        }
+
+        public T Get<T>(string name) => Ui.Get<T>(Form, name);
+        public ExDataGridView Grid(string name) => Get<ExDataGridView>(name);
+        public void Call(string name, params object[] args) => Ui.Call(Form, name, args);
+
+        public void Open(string[] lines)
+        {
+            LogPath = Path.Combine(Path.GetTempPath(), "CombatLog_" + Guid.NewGuid().ToString("N") + ".log");
+            File.WriteAllLines(LogPath, lines);
+            Get<OpenFileDialog>("openFileDialog1").FileName = LogPath;
+            Call("OpenFileDialog1_FileOk", Form, new CancelEventArgs());
+            Ui.WaitFor(() => Grid("exDataGridView1").RowCount == lines.Count(l => l.Split(',').Length >= 12), "the log grid");
+        }
+
+        /// <summary>
+        /// Shows the tab and waits until RefreshReports has rebuilt it.
+        /// </summary>
+        public void Show(int tab)
+        {
+            var glyph = Get<Label>("label41");
+            glyph.Text = "";
+            var tabs = Get<TabControl>("tabControl1");
+            if (tabs.SelectedIndex != tab) tabs.SelectedIndex = tab;
+            else Call("RefreshReports");
+            Ui.WaitFor(() => glyph.Text == "▄", "the refresh of tab " + tab);
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+            if (LogPath != null) File.Delete(LogPath);
+        }
+
+        /// <summary>
+        /// One combat log line; seconds count from T0.
+        /// </summary>
+        public static string Line(double seconds, string source, string target, string skill, string skillType = "Physical", string attackType = "Normal", double damageIn = 100, double damageOut = 200, bool player = true, bool playerTarget = false)
+        {
+            var t = T0.AddSeconds(seconds);
+            var time = t.ToString("yy':'MM':'dd':'HH':'mm':'ss", CultureInfo.InvariantCulture) + "." + t.Millisecond / 100;
+            var sourceDesc = source == "" ? "" : (player ? "P[1@2 " : "C[10 ") + source + "]";
+            var targetDesc = (playerTarget ? "P[3@4 " : "C[20 ") + target + "]";
+            return $"{time}::{source},{sourceDesc},,*,{target},{targetDesc},{skill},Pn.Code,{skillType},{attackType},{damageIn.ToString(CultureInfo.InvariantCulture)},{damageOut.ToString(CultureInfo.InvariantCulture)}";
+        }
+    }
+}
