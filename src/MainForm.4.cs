@@ -50,9 +50,9 @@ namespace NCLA
                 // ss is a deferred query, so binding the chart and then calling ToList for the
                 // grid runs it twice.
                 chart8.DataSource = ss;
-                chart8.DataBind();
                 chart8.Series[0].YValueMembers = $"{nameof(HealingPlayers.dmgin)}";
                 chart8.Series[0].XValueMember = $"{nameof(HealingPlayers.source)}";
+                chart8.DataBind();
                 chart8.Series[0].Name = Strings.MainForm_GenerateSummaryHp_HealingChartName;
                 // Sorting the chart ascending reverses the table's descending order on the chart.
                 chart8.Series[0].Sort(System.Windows.Forms.DataVisualization.Charting.PointSortOrder.Ascending,"Y");

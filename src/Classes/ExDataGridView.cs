@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace NCLA.Classes
@@ -10,6 +11,49 @@ namespace NCLA.Classes
 		public ExDataGridView()
 		{
 			DoubleBuffered = true;
+		}
+
+		/// <summary>
+		/// Generated columns are named by their property, as the reports look them up; Mono would
+		/// name them by their display name.
+		/// </summary>
+		protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+		{
+			if (!string.IsNullOrEmpty(e.Column.DataPropertyName))
+			{
+				var header = e.Column.HeaderText;
+				e.Column.Name = e.Column.DataPropertyName;
+				e.Column.HeaderText = header;
+			}
+			base.OnColumnAdded(e);
+		}
+
+		private void SizeColumnsToText()
+		{
+			foreach (DataGridViewColumn column in Columns)
+			{
+				var width = TextRenderer.MeasureText(column.HeaderText, ColumnHeadersDefaultCellStyle.Font ?? Font).Width;
+				foreach (DataGridViewRow row in Rows)
+				{
+					var cell = row.Cells[column.Index];
+					width = Math.Max(width, TextRenderer.MeasureText(cell.FormattedValue?.ToString() ?? "", cell.InheritedStyle.Font ?? Font).Width);
+				}
+				column.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+				column.Width = width + 24;
+			}
+		}
+
+		/// <summary>
+		/// The reports set formats and fonts after binding, which Mono does not size AllCells
+		/// columns for; they are sized again once the report is done.
+		/// </summary>
+		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+		{
+			base.OnDataBindingComplete(e);
+			if (AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.AllCells && IsHandleCreated)
+			{
+				BeginInvoke(new Action(SizeColumnsToText));
+			}
 		}
 	}
 }
