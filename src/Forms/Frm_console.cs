@@ -36,6 +36,12 @@ namespace NCLA.Forms
 		{
 			Action inv = () =>
 			             {
+				             // The flag is set before the row is added, as adding it tells the main
+				             // form, which reads the flag.
+				             if (level == LogLevel.Error)
+				             {
+					             errors = true;
+				             }
 				             var index = exDataGridView1.Rows.Add(
 					             new object[]
 					             {
@@ -46,12 +52,11 @@ namespace NCLA.Forms
 						             ex.StackTrace
 					             });
 
-				             // Only Error rows get a red level cell and set the errors flag;
-				             // nothing in this class clears the flag.
+				             // Only Error rows get a red level cell; nothing in this class
+				             // clears the errors flag.
 				             if (level == LogLevel.Error)
 				             {
 					             exDataGridView1.Rows[index].Cells[1].Style.ForeColor = System.Drawing.Color.Red;
-					             errors = true;
 				             }
 			             };
 			if (InvokeRequired)

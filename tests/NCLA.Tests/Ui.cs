@@ -148,6 +148,25 @@ namespace NCLA.Tests
         }
 
         /// <summary>
+        /// A short fight: Aria hits twice with one skill and once with another, Celes kills a
+        /// goblin, an orc kills Celes, Celes heals Aria and Aria gains action points. The first and
+        /// last rows only open and close the span, which the reports leave out.
+        /// </summary>
+        public static string[] Fight() => new[]
+        {
+            Line(0, "Aria", "Aria", "Начало боя", "Power", "ShowPowerDisplayName", 0, 0),
+            Line(10, "Aria", "Goblin", "Точный удар", attackType: "Critical", damageIn: 1000, damageOut: 2000),
+            Line(20, "Aria", "Goblin", "Точный удар", attackType: "Flank", damageIn: 500, damageOut: 1000),
+            Line(30, "Celes", "Goblin", "Волшебная стрела", attackType: "Normal|Kill", damageIn: 600, damageOut: 800),
+            Line(70, "Aria", "Orc", "Удар вихря", attackType: "Dodge", damageIn: 300, damageOut: 600),
+            Line(80, "Goblin", "Celes", "Удар дубиной", damageIn: 400, damageOut: 500, player: false, playerTarget: true),
+            Line(90, "Orc", "Celes", "Удар дубиной", attackType: "Critical|Kill", damageIn: 700, damageOut: 1000, player: false, playerTarget: true),
+            Line(100, "Celes", "Aria", "Исцеляющее слово", "HitPoints", "Critical", -300, -400, playerTarget: true),
+            Line(110, "Aria", "Aria", "Получение очков действия", "Power", "Normal", -20, -30, playerTarget: true),
+            Line(130, "Aria", "Aria", "Конец боя", "Power", "ShowPowerDisplayName", 0, 0),
+        };
+
+        /// <summary>
         /// One combat log line; seconds count from T0.
         /// </summary>
         public static string Line(double seconds, string source, string target, string skill, string skillType = "Physical", string attackType = "Normal", double damageIn = 100, double damageOut = 200, bool player = true, bool playerTarget = false)
