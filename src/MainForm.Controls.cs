@@ -600,7 +600,8 @@ namespace NCLA
             this.checkBox2.Text = "Фильтры";
             this.checkBox2.TextAlign = ContentAlignment.MiddleCenter;
             this.checkBox2.UseVisualStyleBackColor = true;
-            this.checkBox2.CheckStateChanged += new EventHandler(this.checkBox2_CheckStateChanged);
+            // CheckedChanged, as Mono raises no CheckStateChanged when Checked changes.
+            this.checkBox2.CheckedChanged += new EventHandler(this.checkBox2_CheckStateChanged);
             // 
             // button3
             // 

@@ -94,10 +94,9 @@ namespace NCLA
                 foreach (var keyValuePair in DPSDic)
                 {
                     var resultList = keyValuePair.Value.ToList();
-                    // This fills every whole minute from the start minute on. For example, start
-                    // 10:00:30 and end 10:02:10 give 1.67 minutes, so i runs 0 to 2 and checks
-                    // 10:00, 10:01 and 10:02.
-                    for (var i = 0; i <= endTime.Subtract(startTime).TotalMinutes + 1; i++)
+                    // This fills every minute from the start minute to the end minute. For
+                    // example, start 10:00:30 and end 10:02:10 check 10:00, 10:01 and 10:02.
+                    for (var i = 0; chekingDate <= endTime; i++)
                     {
                         if (!resultList.Select(x => x.Time).Contains(chekingDate))
                         {

@@ -63,7 +63,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         public bool Zoomable { get; set; } = true;
-        public double Position { get => position; set => Change.Set(ref position, value, axis.Area.Owner); }
+        /// <summary>A view given only its size starts at the first point.</summary>
+        public double Position { get => double.IsNaN(position) && !double.IsNaN(size) ? 1 : position; set => Change.Set(ref position, value, axis.Area.Owner); }
         public double Size { get => size; set => Change.Set(ref size, value, axis.Area.Owner); }
 
         public void ZoomReset()

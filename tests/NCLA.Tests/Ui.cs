@@ -50,6 +50,22 @@ namespace NCLA.Tests
         }
 
         /// <summary>
+        /// Acts on the first visible form that matches once it shows, while a modal call runs.
+        /// </summary>
+        public static void OnceShown(Func<Form, bool> match, Action<Form> act)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                if (form == null) return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
         /// Pumps the message queue until the condition holds.
         /// </summary>
         public static void WaitFor(Func<bool> condition, string what, int seconds = 20)
@@ -132,12 +148,33 @@ namespace NCLA.Tests
         /// </summary>
         public void Show(int tab)
         {
+            var tabs = Get<TabControl>("tabControl1");
+            Refreshed(() =>
+            {
+                if (tabs.SelectedIndex != tab) tabs.SelectedIndex = tab;
+                else Call("RefreshReports");
+            });
+        }
+
+        /// <summary>
+        /// Runs what starts a refresh and waits until RefreshReports has ended.
+        /// </summary>
+        public void Refreshed(Action start)
+        {
             var glyph = Get<Label>("label41");
             glyph.Text = "";
-            var tabs = Get<TabControl>("tabControl1");
-            if (tabs.SelectedIndex != tab) tabs.SelectedIndex = tab;
-            else Call("RefreshReports");
-            Ui.WaitFor(() => glyph.Text == "▄", "the refresh of tab " + tab);
+            start();
+            Ui.WaitFor(() => glyph.Text == "▄", "the refresh");
+        }
+
+        /// <summary>
+        /// Picks a value in a combo box as a user does: the drop-down fills it, then the choice.
+        /// </summary>
+        public void Choose(string comboBox, string dropDownHandler, string value)
+        {
+            var box = Get<ComboBox>(comboBox);
+            Call(dropDownHandler, box, EventArgs.Empty);
+            Refreshed(() => box.SelectedItem = value);
         }
 
         public void Dispose()
@@ -148,21 +185,22 @@ namespace NCLA.Tests
         }
 
         /// <summary>
-        /// A short fight: Aria hits twice with one skill and once with another, Celes kills a
-        /// goblin, an orc kills Celes, Celes heals Aria and Aria gains action points. The first and
-        /// last rows only open and close the span, which the reports leave out.
+        /// A short fight: Aria hits a goblin twice with one skill and an orc once with another,
+        /// Celes kills the goblin with Aria's first skill, an orc kills Celes, Celes heals Aria and
+        /// gains action points. The first and last rows only open and close the span, which the
+        /// reports leave out.
         /// </summary>
         public static string[] Fight() => new[]
         {
             Line(0, "Aria", "Aria", "Начало боя", "Power", "ShowPowerDisplayName", 0, 0),
             Line(10, "Aria", "Goblin", "Точный удар", attackType: "Critical", damageIn: 1000, damageOut: 2000),
             Line(20, "Aria", "Goblin", "Точный удар", attackType: "Flank", damageIn: 500, damageOut: 1000),
-            Line(30, "Celes", "Goblin", "Волшебная стрела", attackType: "Normal|Kill", damageIn: 600, damageOut: 800),
+            Line(30, "Celes", "Goblin", "Точный удар", attackType: "Normal|Kill", damageIn: 600, damageOut: 800),
             Line(70, "Aria", "Orc", "Удар вихря", attackType: "Dodge", damageIn: 300, damageOut: 600),
             Line(80, "Goblin", "Celes", "Удар дубиной", damageIn: 400, damageOut: 500, player: false, playerTarget: true),
             Line(90, "Orc", "Celes", "Удар дубиной", attackType: "Critical|Kill", damageIn: 700, damageOut: 1000, player: false, playerTarget: true),
             Line(100, "Celes", "Aria", "Исцеляющее слово", "HitPoints", "Critical", -300, -400, playerTarget: true),
-            Line(110, "Aria", "Aria", "Получение очков действия", "Power", "Normal", -20, -30, playerTarget: true),
+            Line(110, "Celes", "Celes", "Получение очков действия", "Power", "Normal", -20, -30, playerTarget: true),
             Line(130, "Aria", "Aria", "Конец боя", "Power", "ShowPowerDisplayName", 0, 0),
         };
 
