@@ -37,6 +37,7 @@ namespace NCLA
             this.ShowInTaskbar = false;
             this.Text = "Оверлей";
             this.TopMost = true;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_overlay_FormClosing);
             this.ResumeLayout(false);
         }
 

@@ -22,6 +22,15 @@ namespace NCLA
         }
 
         /// <summary>
+        /// Closing only hides the window, so View → overlay can show it again.
+        /// </summary>
+        private void Frm_overlay_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = true;
+            Hide();
+        }
+
+        /// <summary>
         /// Counts the damage per minute off the UI thread and shows it on the UI thread.
         /// </summary>
         public void Refresh(BindingListInvoked<CombatLogRow> rows)

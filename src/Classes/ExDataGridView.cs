@@ -28,11 +28,26 @@ namespace NCLA.Classes
 			base.OnColumnAdded(e);
 		}
 
+		/// <summary>
+		/// The reports set formats and fonts after binding, which Mono does not size auto-sized
+		/// columns for; they are sized again once the report is done.
+		/// </summary>
+		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+		{
+			base.OnDataBindingComplete(e);
+			if (IsHandleCreated)
+			{
+				BeginInvoke(new Action(SizeColumnsToText));
+			}
+		}
+
 		private void SizeColumnsToText()
 		{
 			foreach (DataGridViewColumn column in Columns)
 			{
-				var width = TextRenderer.MeasureText(column.HeaderText, ColumnHeadersDefaultCellStyle.Font ?? Font).Width;
+				var mode = column.InheritedAutoSizeMode;
+				if (mode != DataGridViewAutoSizeColumnMode.AllCells && mode != DataGridViewAutoSizeColumnMode.AllCellsExceptHeader) continue;
+				var width = mode == DataGridViewAutoSizeColumnMode.AllCells ? TextRenderer.MeasureText(column.HeaderText, ColumnHeadersDefaultCellStyle.Font ?? Font).Width : 0;
 				foreach (DataGridViewRow row in Rows)
 				{
 					var cell = row.Cells[column.Index];
@@ -40,19 +55,6 @@ namespace NCLA.Classes
 				}
 				column.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 				column.Width = width + 24;
-			}
-		}
-
-		/// <summary>
-		/// The reports set formats and fonts after binding, which Mono does not size AllCells
-		/// columns for; they are sized again once the report is done.
-		/// </summary>
-		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
-		{
-			base.OnDataBindingComplete(e);
-			if (AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.AllCells && IsHandleCreated)
-			{
-				BeginInvoke(new Action(SizeColumnsToText));
 			}
 		}
 	}
