@@ -40,7 +40,7 @@ namespace NCLA
             frm_console = new Frm_console(this);
             // The console's handle is made here, on the UI thread, so rows logged from the reader
             // thread are marshalled to it.
-            frm_console.Handle.ToString();
+            _ = frm_console.Handle;
             ExLog.Logger = frm_console.Log;
             _frmProgress = new FrmProgress();
             frmOverlay = new Frm_overlay();
