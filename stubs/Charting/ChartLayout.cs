@@ -222,24 +222,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 var font = title.Font ?? Chart.Font;
                 var size = g.MeasureString(title.Text, font);
                 var box = new RectangleF((Chart.ClientSize.Width - size.Width) / 2 - 6, top, size.Width + 12, font.Height + 6);
-                if (!title.BackColor.IsEmpty)
-                {
-                    using (var brush = new SolidBrush(title.BackColor))
-                    {
-                        g.FillRectangle(brush, box);
-                    }
-                }
-                if (!title.BorderColor.IsEmpty && title.BorderWidth > 0)
-                {
-                    using (var pen = new Pen(title.BorderColor, title.BorderWidth))
-                    {
-                        g.DrawRectangle(pen, box.X, box.Y, box.Width, box.Height);
-                    }
-                }
-                using (var brush = new SolidBrush(title.ForeColor.IsEmpty ? Color.Black : title.ForeColor))
-                {
-                    g.DrawString(title.Text, font, brush, box.X + 6, box.Y + 3);
-                }
+                DrawBoxedText(g, title.Text, font, box, new PointF(box.X + 6, box.Y + 3), title.BackColor, title.BorderColor, title.BorderWidth, title.ForeColor);
                 top += font.Height + 10;
             }
         }
@@ -369,23 +352,29 @@ namespace System.Windows.Forms.DataVisualization.Charting
             var size = g.MeasureString(text, font);
             var above = shape.IsBar ? shape.Bar.Top : shape.Point.Y - Math.Max(3, series.MarkerSize / 2f);
             var box = new RectangleF(shape.Point.X - size.Width / 2 - 2, above - size.Height - 3, size.Width + 4, size.Height);
-            if (!series.LabelBackColor.IsEmpty)
+            DrawBoxedText(g, text, font, box, new PointF(box.X + 2, box.Y), series.LabelBackColor, series.LabelBorderColor, series.LabelBorderWidth, series.LabelForeColor);
+        }
+
+        /// <summary>Text in a box with an optional background and border, as titles and value labels are drawn.</summary>
+        private static void DrawBoxedText(Graphics g, string text, Font font, RectangleF box, PointF at, Color back, Color border, int borderWidth, Color fore)
+        {
+            if (!back.IsEmpty)
             {
-                using (var brush = new SolidBrush(series.LabelBackColor))
+                using (var brush = new SolidBrush(back))
                 {
                     g.FillRectangle(brush, box);
                 }
             }
-            if (!series.LabelBorderColor.IsEmpty && series.LabelBorderWidth > 0)
+            if (!border.IsEmpty && borderWidth > 0)
             {
-                using (var pen = new Pen(series.LabelBorderColor, series.LabelBorderWidth))
+                using (var pen = new Pen(border, borderWidth))
                 {
                     g.DrawRectangle(pen, box.X, box.Y, box.Width, box.Height);
                 }
             }
-            using (var brush = new SolidBrush(series.LabelForeColor.IsEmpty ? Color.Black : series.LabelForeColor))
+            using (var brush = new SolidBrush(fore.IsEmpty ? Color.Black : fore))
             {
-                g.DrawString(text, font, brush, box.X + 2, box.Y);
+                g.DrawString(text, font, brush, at);
             }
         }
 
