@@ -20,6 +20,7 @@ namespace NCLA
         {
             this.components = new Container();
             ChartArea chartArea1 = new ChartArea("ChartArea1");
+            Legend legend1 = new Legend("Legend1");
             Title title1 = new Title();
             ChartArea chartArea2 = new ChartArea("ChartArea1");
             Series series2 = new Series("Series1");
@@ -28,30 +29,38 @@ namespace NCLA
             Series series3 = new Series("Series1");
             Title title3 = new Title();
             ChartArea chartArea4 = new ChartArea("ChartArea1");
+            Legend legend2 = new Legend("Legend1");
             Series series4 = new Series("Series1");
             Title title4 = new Title();
             ChartArea chartArea5 = new ChartArea("ChartArea1");
+            Legend legend3 = new Legend("Legend1");
             Series series5 = new Series("Series1");
             Title title5 = new Title();
             ChartArea chartArea6 = new ChartArea("ChartArea1");
             Series series6 = new Series("Series1");
             Title title6 = new Title();
             ChartArea chartArea7 = new ChartArea("ChartArea1");
+            Legend legend4 = new Legend("Legend1");
             Series series7 = new Series("Series1");
             Title title7 = new Title();
             ChartArea chartArea8 = new ChartArea("ChartArea1");
+            Legend legend5 = new Legend("Legend1");
             Series series8 = new Series("Series1");
             Title title8 = new Title();
             ChartArea chartArea9 = new ChartArea("ChartArea1");
+            Legend legend6 = new Legend("Legend1");
             Series series9 = new Series("Series1");
             Title title9 = new Title();
             ChartArea chartArea10 = new ChartArea("ChartArea1");
+            Legend legend7 = new Legend("Legend1");
             Series series10 = new Series("Series1");
             Title title10 = new Title();
             ChartArea chartArea11 = new ChartArea("ChartArea1");
+            Legend legend8 = new Legend("Legend1");
             Series series11 = new Series("Series1");
             Title title11 = new Title();
             ChartArea chartArea12 = new ChartArea("ChartArea1");
+            Legend legend9 = new Legend("Legend1");
             Series series12 = new Series("Series1");
             Title title12 = new Title();
             this.menuStrip1 = new MenuStrip();
@@ -734,6 +743,7 @@ namespace NCLA
             chartArea1.CursorX.AutoScroll = true;
             chartArea1.CursorX.IsUserSelectionEnabled = true;
             this.chart9.ChartAreas.Add(chartArea1);
+            this.chart9.Legends.Add(legend1);
             this.chart9.Dock = DockStyle.Fill;
             this.chart9.Location = new Point(3, 35);
             this.chart9.Name = "chart9";
@@ -932,11 +942,13 @@ namespace NCLA
             // chart1
             // 
             this.chart1.ChartAreas.Add(chartArea4);
+            this.chart1.Legends.Add(legend2);
             this.chart1.Dock = DockStyle.Fill;
             this.chart1.Location = new Point(3, 3);
             this.chart1.Name = "chart1";
             series4.ChartType = SeriesChartType.Column;
             series4.IsValueShownAsLabel = true;
+            series4.Legend = "Legend1";
             this.chart1.Series.Add(series4);
             this.chart1.Size = new Size(627, 350);
             this.chart1.TabIndex = 0;
@@ -959,11 +971,13 @@ namespace NCLA
             // chart2
             // 
             this.chart2.ChartAreas.Add(chartArea5);
+            this.chart2.Legends.Add(legend3);
             this.chart2.Dock = DockStyle.Fill;
             this.chart2.Location = new Point(3, 359);
             this.chart2.Name = "chart2";
             series5.ChartType = SeriesChartType.Column;
             series5.IsValueShownAsLabel = true;
+            series5.Legend = "Legend1";
             this.chart2.Series.Add(series5);
             this.chart2.Size = new Size(627, 350);
             this.chart2.TabIndex = 2;
@@ -2197,11 +2211,13 @@ namespace NCLA
             // chart8
             // 
             this.chart8.ChartAreas.Add(chartArea7);
+            this.chart8.Legends.Add(legend4);
             this.chart8.Dock = DockStyle.Fill;
             this.chart8.Location = new Point(3, 3);
             this.chart8.Name = "chart8";
             series7.ChartType = SeriesChartType.Column;
             series7.IsValueShownAsLabel = true;
+            series7.Legend = "Legend1";
             this.chart8.Series.Add(series7);
             this.chart8.Size = new Size(1260, 350);
             this.chart8.TabIndex = 0;
@@ -2307,11 +2323,13 @@ namespace NCLA
             // chart3
             // 
             this.chart3.ChartAreas.Add(chartArea8);
+            this.chart3.Legends.Add(legend5);
             this.chart3.Dock = DockStyle.Fill;
             this.chart3.Location = new Point(3, 3);
             this.chart3.Name = "chart3";
             series8.ChartType = SeriesChartType.Column;
             series8.IsValueShownAsLabel = true;
+            series8.Legend = "Legend1";
             this.chart3.Series.Add(series8);
             this.chart3.Size = new Size(1266, 712);
             this.chart3.TabIndex = 0;
@@ -2333,11 +2351,13 @@ namespace NCLA
             // chart4
             // 
             this.chart4.ChartAreas.Add(chartArea9);
+            this.chart4.Legends.Add(legend6);
             this.chart4.Dock = DockStyle.Fill;
             this.chart4.Location = new Point(3, 3);
             this.chart4.Name = "chart4";
             series9.ChartType = SeriesChartType.Column;
             series9.IsValueShownAsLabel = true;
+            series9.Legend = "Legend1";
             this.chart4.Series.Add(series9);
             this.chart4.Size = new Size(1266, 712);
             this.chart4.TabIndex = 0;
@@ -2359,11 +2379,13 @@ namespace NCLA
             // chart7
             // 
             this.chart7.ChartAreas.Add(chartArea10);
+            this.chart7.Legends.Add(legend7);
             this.chart7.Dock = DockStyle.Fill;
             this.chart7.Location = new Point(3, 3);
             this.chart7.Name = "chart7";
             series10.ChartType = SeriesChartType.Column;
             series10.IsValueShownAsLabel = true;
+            series10.Legend = "Legend1";
             this.chart7.Series.Add(series10);
             this.chart7.Size = new Size(1266, 712);
             this.chart7.TabIndex = 0;
@@ -2385,11 +2407,13 @@ namespace NCLA
             // chart6
             // 
             this.chart6.ChartAreas.Add(chartArea11);
+            this.chart6.Legends.Add(legend8);
             this.chart6.Dock = DockStyle.Fill;
             this.chart6.Location = new Point(3, 3);
             this.chart6.Name = "chart6";
             series11.ChartType = SeriesChartType.Column;
             series11.IsValueShownAsLabel = true;
+            series11.Legend = "Legend1";
             this.chart6.Series.Add(series11);
             this.chart6.Size = new Size(1266, 712);
             this.chart6.TabIndex = 0;
@@ -2411,11 +2435,13 @@ namespace NCLA
             // chart5
             // 
             this.chart5.ChartAreas.Add(chartArea12);
+            this.chart5.Legends.Add(legend9);
             this.chart5.Dock = DockStyle.Fill;
             this.chart5.Location = new Point(3, 3);
             this.chart5.Name = "chart5";
             series12.ChartType = SeriesChartType.Column;
             series12.IsValueShownAsLabel = true;
+            series12.Legend = "Legend1";
             this.chart5.Series.Add(series12);
             this.chart5.Size = new Size(1266, 712);
             this.chart5.TabIndex = 0;

@@ -27,6 +27,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Series = new SeriesCollection(this);
             ChartAreas = new ChartAreaCollection(this);
             Titles = new TitleCollection(this);
+            Legends = new LegendCollection(this);
             DoubleBuffered = true;
             ResizeRedraw = true;
             BackColor = Color.White;
@@ -39,6 +40,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public SeriesCollection Series { get; }
         public ChartAreaCollection ChartAreas { get; }
         public TitleCollection Titles { get; }
+        public LegendCollection Legends { get; }
         public object DataSource { get; set; }
         public ChartColorPalette Palette { get => palette; set => Change.Set(ref palette, value, this); }
 

@@ -119,6 +119,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Font Font { get => font; set => Change.Set(ref font, value, Owner); }
     }
 
+    /// <summary>A box beside the plot that lists the series whose Legend names it.</summary>
+    public class Legend
+    {
+        public Legend(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; set; }
+    }
+
     public class SeriesCollection : Collection<Series>
     {
         private readonly Chart chart;
@@ -177,6 +188,22 @@ namespace System.Windows.Forms.DataVisualization.Charting
         protected override void InsertItem(int index, Title item)
         {
             item.Owner = chart;
+            base.InsertItem(index, item);
+            chart.Repaint();
+        }
+    }
+
+    public class LegendCollection : Collection<Legend>
+    {
+        private readonly Chart chart;
+
+        internal LegendCollection(Chart chart)
+        {
+            this.chart = chart;
+        }
+
+        protected override void InsertItem(int index, Legend item)
+        {
             base.InsertItem(index, item);
             chart.Repaint();
         }

@@ -21,6 +21,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public double Value;
     }
 
+    /// <summary>A legend's box and the series it lists, in chart order.</summary>
+    internal sealed class LegendBox
+    {
+        public Rectangle Box;
+        public List<Series> Series;
+    }
+
     /// <summary>
     /// The geometry of the first chart area, computed in one place for painting, hit testing and
     /// mouse selection. Points sit at positions 1..N (collection order), one slot per position.
@@ -28,6 +35,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     internal sealed class ChartLayout
     {
         private const float HitRadius = 6;
+        private const int Swatch = 10;
 
         private ChartLayout(Chart chart)
         {
@@ -48,6 +56,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public int FirstVisible => Math.Max(1, (int)Math.Ceiling(First - 1e-9));
         public int LastVisible => Math.Min(PointCount, (int)Math.Floor(Last + 1e-9));
         public List<Shape> Shapes { get; } = new List<Shape>();
+        public List<LegendBox> Legends { get; } = new List<LegendBox>();
 
         public float XOf(double position) => Plot.Left + (float)((position - First + 0.5) * Slot);
 
@@ -103,13 +112,27 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 YMax = YMin + YStep;
             }
 
-            // The plot rectangle below the titles, leaving room for the axis labels.
+            // The plot rectangle below the titles, leaving room for the axis labels and, on the
+            // right, for the legends that list at least one series, one box under another.
             var font = Chart.Font;
             var top = 4 + Chart.Titles.Where(t => t.Text.Length > 0).Sum(t => (t.Font ?? font).Height + 10);
             var labelWidth = Math.Max(TextWidth(FormatY(YMax), font), TextWidth(FormatY(YMin), font));
             var left = 8 + labelWidth;
             var bottom = Chart.ClientSize.Height - font.Height - 10;
-            Plot = new Rectangle(left, top + 6, Math.Max(1, Chart.ClientSize.Width - left - 12), Math.Max(1, bottom - top - 6));
+            var legendTop = top + 6;
+            foreach (var legend in Chart.Legends)
+            {
+                var members = series.Where(s => s.Legend == legend.Name).ToList();
+                if (members.Count > 0)
+                {
+                    var width = Swatch + 16 + members.Max(s => TextWidth(LegendText(s), font));
+                    var height = members.Count * (font.Height + 2) + 8;
+                    Legends.Add(new LegendBox { Box = new Rectangle(Chart.ClientSize.Width - 8 - width, legendTop, width, height), Series = members });
+                    legendTop += height + 6;
+                }
+            }
+            var legendWidth = Legends.Count == 0 ? 0 : Legends.Max(l => l.Box.Width) + 8;
+            Plot = new Rectangle(left, top + 6, Math.Max(1, Chart.ClientSize.Width - left - 12 - legendWidth), Math.Max(1, bottom - top - 6));
             Slot = (float)(Plot.Width / (Last - First + 1));
 
             // Bars of several column series share a slot side by side.
@@ -211,6 +234,33 @@ namespace System.Windows.Forms.DataVisualization.Charting
             foreach (var shape in Shapes.Where(s => s.Series.IsValueShownAsLabel || s.Series.Points[s.Index].IsValueShownAsLabel))
             {
                 DrawValueLabel(g, shape);
+            }
+            DrawLegends(g);
+        }
+
+        /// <summary>Each legend box lists its series: a swatch in the series' colour and its legend text.</summary>
+        private void DrawLegends(Graphics g)
+        {
+            var font = Chart.Font;
+            using (var back = new SolidBrush(Chart.BackColor))
+            using (var border = new Pen(Color.Gray))
+            using (var text = new SolidBrush(Chart.ForeColor))
+            {
+                foreach (var legend in Legends)
+                {
+                    g.FillRectangle(back, legend.Box);
+                    g.DrawRectangle(border, legend.Box);
+                    var y = legend.Box.Top + 4;
+                    foreach (var series in legend.Series)
+                    {
+                        using (var swatch = new SolidBrush(ColorOf(series, Chart.Series.IndexOf(series))))
+                        {
+                            g.FillRectangle(swatch, legend.Box.Left + 5, y + (font.Height - Swatch) / 2f, Swatch, Swatch);
+                        }
+                        g.DrawString(LegendText(series), font, text, legend.Box.Left + Swatch + 8, y);
+                        y += font.Height + 2;
+                    }
+                }
             }
         }
 
@@ -418,6 +468,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 return point.XValue.ToString(CultureInfo.CurrentCulture);
             }
         }
+
+        private static string LegendText(Series series) => string.IsNullOrEmpty(series.LegendText) ? series.Name : series.LegendText;
 
         private string FormatY(double value) => Format(value, Area.AxisY.LabelStyle.Format ?? "#,0.##");
 

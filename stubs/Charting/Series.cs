@@ -19,7 +19,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private bool isValueShownAsLabel;
         private Color labelBackColor, labelBorderColor, labelForeColor, markerColor, color;
         private int labelBorderWidth, markerSize, shadowOffset;
-        private string labelFormat;
+        private string labelFormat, legend, legendText;
         private MarkerStyle markerStyle;
         private SeriesChartType chartType = SeriesChartType.Column;
 
@@ -39,8 +39,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string Name { get; set; } = "";
         public ChartDashStyle BorderDashStyle { get; set; }
         public bool IsXValueIndexed { get; set; }
-        public string Legend { get; set; }
-        public string LegendText { get; set; }
         public ChartValueType XValueType { get; set; }
         public string XValueMember { get; set; } = "";
         public string YValueMembers { get; set; } = "";
@@ -55,6 +53,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public int LabelBorderWidth { get => labelBorderWidth; set => Change.Set(ref labelBorderWidth, value, Owner); }
         public Color LabelForeColor { get => labelForeColor; set => Change.Set(ref labelForeColor, value, Owner); }
         public string LabelFormat { get => labelFormat; set => Change.Set(ref labelFormat, value, Owner); }
+        public string Legend { get => legend; set => Change.Set(ref legend, value, Owner); }
+        public string LegendText { get => legendText; set => Change.Set(ref legendText, value, Owner); }
         public Color MarkerColor { get => markerColor; set => Change.Set(ref markerColor, value, Owner); }
         public int MarkerSize { get => markerSize; set => Change.Set(ref markerSize, value, Owner); }
         public MarkerStyle MarkerStyle { get => markerStyle; set => Change.Set(ref markerStyle, value, Owner); }
