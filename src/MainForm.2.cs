@@ -61,9 +61,8 @@ namespace NCLA
                 // Runs first so the Enabled state checked below matches the current combo
                 // selection.
                 CheckSelfTest();
-                // Skips the rebuild only while both lists are open; GenerateDmgTable2 skips it if
-                // either list is open.
-                if (comboBox1.DroppedDown && comboBox2.DroppedDown) return;
+                // Skips the rebuild while either list is open, as GenerateDmgTable2 does.
+                if (comboBox1.DroppedDown || comboBox2.DroppedDown) return;
                 DateTime sd, ed;
                 // Pickers 3/4 give the first table's range; GenerateDmgTable2 reads pickers 5/6.
                 if (dateTimePicker3.Enabled || dateTimePicker4.Enabled)

@@ -51,14 +51,14 @@ namespace NCLA
 
                 exDataGridView5.Columns[7].MinimumWidth = 65;
 
-                exDataGridView5.Columns[0].DefaultCellStyle.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont, FontStyle.Bold);
+                exDataGridView5.Columns[0].DefaultCellStyle.Font = BoldFont;
             }
             if (exDataGridView5.RowCount > 0)
             {
 
                 // This reselects the previously chosen target after a rebind. If that target is no
-                // longer in the span, no row matches and the detail grids keep their old content.
-                if (_grid5LastSeletedValue != "")
+                // longer in the span, the first target is drilled into instead.
+                if (exDataGridView5.Rows.Cast<DataGridViewRow>().Any(row => row.Cells[0].Value.ToString() == _grid5LastSeletedValue))
                     foreach (DataGridViewRow row in exDataGridView5.Rows)
                     {
                         if (row.Cells[0].Value.ToString() == _grid5LastSeletedValue)
@@ -86,13 +86,13 @@ namespace NCLA
                         if (row.Cells[0].Value.ToString() == _grid6LastSeletedValue)
                         {
                             row.Selected = true;
-                            // The target key is the remembered target, not the row just
-                            // reselected. Both agree only when the target restore above succeeded.
-                            GenerateCurentDd(_grid5LastSeletedValue, _grid6LastSeletedValue);
+                            // The target key is the target row selected above, as when an
+                            // attacker row is clicked.
+                            GenerateCurentDd(exDataGridView5.SelectedRows[0].Cells[0].Value.ToString(), _grid6LastSeletedValue);
                         }
                     }
                 else
-                    GenerateCurentDd(exDataGridView5.Rows[0].Cells[0].Value.ToString(), exDataGridView6.Rows[0].Cells[0].Value.ToString());
+                    GenerateCurentDd(exDataGridView5.SelectedRows[0].Cells[0].Value.ToString(), exDataGridView6.Rows[0].Cells[0].Value.ToString());
             }
             else
             {
@@ -109,8 +109,8 @@ namespace NCLA
             }
 
             // The splitter is set to the summed column widths plus 15 pixels of margin, so the
-            // target grid shows all its columns.
-            splitContainer3.SplitterDistance = width + 15;
+            // target grid shows all its columns, but no further than the container allows.
+            splitContainer3.SplitterDistance = Math.Min(width + 15, splitContainer3.Width - splitContainer3.Panel2MinSize - splitContainer3.SplitterWidth);
         }
 
         private void GenerateDetailTarget(string target)
@@ -158,7 +158,7 @@ namespace NCLA
 
                 exDataGridView6.Columns[3].MinimumWidth = 75;
                 exDataGridView6.Columns[7].MinimumWidth = 70;
-                exDataGridView6.Columns[0].DefaultCellStyle.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont, FontStyle.Bold);
+                exDataGridView6.Columns[0].DefaultCellStyle.Font = BoldFont;
 
                 exDataGridView6.RowTemplate.DefaultCellStyle.Padding = CurentDefaultPadding;
                 exDataGridView6.RowTemplate.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -177,8 +177,8 @@ namespace NCLA
             }
 
             // Sizes the upper pane to fit all attacker rows plus the header, with 26 pixels of
-            // margin.
-            splitContainer5.SplitterDistance = (rowHeight + exDataGridView6.ColumnHeadersHeight) + 26;
+            // margin, but no further than the container allows.
+            splitContainer5.SplitterDistance = Math.Min((rowHeight + exDataGridView6.ColumnHeadersHeight) + 26, splitContainer5.Height - splitContainer5.Panel2MinSize - splitContainer5.SplitterWidth);
         }
 
         private void GenerateCurentDd(string target, string damageDealer)
@@ -232,7 +232,7 @@ namespace NCLA
                 exDataGridView7.Columns[5].MinimumWidth = 75;
                 exDataGridView7.Columns[9].MinimumWidth = 70;
 
-                exDataGridView7.Columns[0].DefaultCellStyle.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont, FontStyle.Bold);
+                exDataGridView7.Columns[0].DefaultCellStyle.Font = BoldFont;
 
                 exDataGridView7.RowTemplate.DefaultCellStyle.Padding = CurentDefaultPadding;
                 exDataGridView7.RowTemplate.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;

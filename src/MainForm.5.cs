@@ -19,12 +19,13 @@ namespace NCLA
             try
             {
                 // Rows are kept only when the target description's first letter matches the
-                // source's (non-players shown) or is "P". An empty TargetDesc or SourceDesc makes
-                // Substring throw, which lands in the catch below.
+                // source's (non-players shown) or is "P". A description with no first letter to
+                // compare leaves the row out.
                 var count = _reloader.CombatLogRows.Where(r =>
                         r.DateTime > StartDateTime
                      && r.DateTime < EndDateTime
                      && r.AttackType != "ShowPowerDisplayName"
+                     && r.TargetDesc != "" && (!IsShowNonPlayers || r.SourceDesc != "")
                      && r.TargetDesc.Substring(0, 1).Equals(IsShowNonPlayers ? r.SourceDesc.Substring(0, 1) : "P")
                     )
                     .GroupBy(r => new { Name = r.Target, })
@@ -35,7 +36,7 @@ namespace NCLA
                         ПоглащеноУрона = g.Count(x => x.SkillType.Contains("Physical")) == 0 ? 0 : g.Where(x => x.SkillType == "Physical").Sum(x => x.DamageOut),
                         ПоглащеноЩитом = g.Count(x => x.SkillType.Contains("Shield")) == 0 ? 0 : g.Where(x => x.SkillType.Contains("Shield")).Sum(x => x.DamageIn) * (-1),
                         ПолученоУрона = g.Count(x => x.SkillType.Contains("Physical")) == 0 ? 0 : g.Where(x => x.SkillType == "Physical").Sum(x => x.DamageIn),
-                        Сопра = !g.Any(x => x.SkillType.Contains("Physical") && x.DamageIn > 0) ? 0 : g.Where(x => x.SkillType == "Physical" && x.DamageIn > 0).Average(x => 100 - (x.DamageIn / x.DamageOut * 100)),
+                        Сопра = !g.Any(x => x.SkillType == "Physical" && x.DamageIn > 0) ? 0 : g.Where(x => x.SkillType == "Physical" && x.DamageIn > 0).Average(x => 100 - (x.DamageIn / x.DamageOut * 100)),
                         Уклон = g.Count(x => x.AttackType.Contains("Dodge")) == 0 ? 0 :
                         (double)g.Count(x => x.AttackType.Contains("Dodge")) / g.Count(x => x.SkillType == "Physical") * 100,
                         с_БП = g.Count(x => x.AttackType.Contains("Flank")) == 0 ? 0 :
@@ -53,6 +54,7 @@ namespace NCLA
                      && r.SkillType == "HitPoints"
                      && r.DamageOut != 0
                      && r.AttackType != "ShowPowerDisplayName"
+                     && r.TargetDesc != "" && (!IsShowNonPlayers || r.SourceDesc != "")
                      && r.TargetDesc.Substring(0, 1).Equals(IsShowNonPlayers ? r.SourceDesc.Substring(0, 1) : "P")
                     )
                     .GroupBy(r => new { Name = r.Target, })
@@ -104,9 +106,8 @@ namespace NCLA
                             SelfHealing.Where(h => h.Игрок == g.Игрок).Select(h => h.Эффект).FirstOrDefault(),
                             g.Умер
                         ));
-                // With no rows the method returns early, so the grid keeps whatever it showed
-                // before.
-                if (!IncomingHealTable.Any()) { return; }
+                // With no rows the grid is emptied, so it does not show a previous span's data.
+                if (!IncomingHealTable.Any()) { exDataGridView11.DataSource = null; return; }
                 exDataGridView11.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 exDataGridView11.RowTemplate.DefaultCellStyle.Padding = CurentDefaultPadding;
                 exDataGridView11.RowTemplate.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;

@@ -177,9 +177,9 @@ namespace NCLA
 
         private void exDataGridView5_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            // The selected row keeps the default painting, so this only takes effect when
-            // something is selected; with no selected row, SelectedRows[0] throws.
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0 && e.RowIndex != ((ExDataGridView)sender).SelectedRows[0].Index)
+            // The selected row keeps the default painting; with no selected row every row is
+            // painted.
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0 && (((ExDataGridView)sender).SelectedRows.Count == 0 || e.RowIndex != ((ExDataGridView)sender).SelectedRows[0].Index))
             {
                 //получаем границы ячейки
                 Rectangle rect = e.CellBounds;
@@ -192,7 +192,7 @@ namespace NCLA
                    System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
                 // The whole cell is filled white first so that the area left of the gradient has a
                 // plain background before the border and text are painted on top.
-                e.Graphics.FillRectangle(new SolidBrush(Color.White), e.CellBounds);
+                e.Graphics.FillRectangle(Brushes.White, e.CellBounds);
                 rect.X += 1;
                 e.Graphics.FillRectangle(brush, rect);
                 e.Paint(e.CellBounds, DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentForeground);
@@ -204,12 +204,12 @@ namespace NCLA
 
         private void ExDataGridView1_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // Reloading is paused while a cell menu may open, so the grid does not rebind under
-            // the clicked row; the menu's Closed handler starts it again.
-            _reloader._reloadTimer.Change(-1, -1);
             if (e.ColumnIndex < exDataGridView1.ColumnCount && e.RowIndex < exDataGridView1.RowCount && e.Button == MouseButtons.Right &&
                 e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
+                // Reloading is paused while the cell menu is open, so the grid does not rebind
+                // under the clicked row; the menu's Closed handler starts it again.
+                _reloader._reloadTimer.Change(-1, -1);
                 exDataGridView1.CurrentCell =
                     exDataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 exDataGridView1.CurrentCell.Selected = true;
@@ -309,7 +309,9 @@ namespace NCLA
             openFileDialog1.Filter = "CombatLogs (.log) | CombatLog*.log";
             openFileDialog1.FilterIndex = 1;
             openFileDialog1.Multiselect = false;
-            openFileDialog1.ShowDialog();
+            // A cancelled dialog goes back to reloading the open log.
+            if (openFileDialog1.ShowDialog() != DialogResult.OK && IsFileOpen())
+                _reloader._reloadTimer.Change(2000, _reloader._interval);
         }
 
         private void OpenFileDialog1_FileOk(object sender, CancelEventArgs e)
@@ -470,22 +472,21 @@ namespace NCLA
                 // NaN and the fields start at zero.
                 if (selectionstart != 0 && selectionend != 0)
                 {
-                    // Selection positions count data points from 1, so minus one gives the index
-                    // of the first point; the end uses minus two, so the span stops one point
-                    // before the selected end.
+                    // Selection positions count data points from 1, and the points run from the
+                    // latest minute down, so the larger position is the earlier minute. Minus one
+                    // gives the index of the earlier minute; the later one uses minus two, the
+                    // minute after it, so the span covers the whole selected end minute.
                     if (selectionstart > selectionend)
                     {
                         StartDateTime = DateTime.FromOADate(chart9.Series[0].Points[(int)(selectionstart) - 1].XValue);
-                        EndDateTime = DateTime.FromOADate(chart9.Series[0].Points[(int)(selectionend) - 2].XValue);
+                        EndDateTime = DateTime.FromOADate(chart9.Series[0].Points[(int)(selectionend) == 1 ? 0 : (int)(selectionend) - 2].XValue);
                         dateTimePicker1.Value = StartDateTime;
                         dateTimePicker2.Value = EndDateTime;
                     }
                     else if (selectionstart == selectionend)
                     {
-                        // A selection on the first point would give index 0 for the start and -1
-                        // for the end, so the start moves to point 1 and the end to point 0; this
-                        // reverses that span and the exception handler catches any resulting index
-                        // error.
+                        // The latest point has no later minute, so a selection on it spans from
+                        // point 1, the minute before, to point 0.
                         StartDateTime = DateTime.FromOADate(chart9.Series[0].Points[(int)(selectionstart) == 1 ? 1 : (int)(selectionstart) - 1].XValue);
                         EndDateTime = DateTime.FromOADate(chart9.Series[0].Points[(int)(selectionend) == 1 ? 0 : (int)(selectionend) - 2].XValue);
                         dateTimePicker1.Value = StartDateTime;
@@ -493,11 +494,11 @@ namespace NCLA
                     }
                     else
                     {
-                        // In this branch the start is greater than the end, so the end mark
-                        // becomes the start time; for example selectionend 3 and selectionstart 6
-                        // take points[3] and points[5].
-                        StartDateTime = DateTime.FromOADate(chart9.Series[0].Points[(int)(selectionend)].XValue);
-                        EndDateTime = DateTime.FromOADate(chart9.Series[0].Points[(int)(selectionstart) - 1].XValue);
+                        // In this branch the end is greater than the start, so the end mark is
+                        // the earlier minute and becomes the start time; for example selectionstart
+                        // 3 and selectionend 6 take points[5] and points[1].
+                        StartDateTime = DateTime.FromOADate(chart9.Series[0].Points[(int)(selectionend) - 1].XValue);
+                        EndDateTime = DateTime.FromOADate(chart9.Series[0].Points[(int)(selectionstart) == 1 ? 0 : (int)(selectionstart) - 2].XValue);
                         dateTimePicker1.Value = StartDateTime;
                         dateTimePicker2.Value = EndDateTime;
                     }
@@ -539,6 +540,8 @@ namespace NCLA
             }
 
             StartDateTime = dateTimePicker1.Value;
+            // Marks the span as the user's, so SetDateTime does not put the log's span back.
+            isManualDateTime = true;
             RefreshReports();
         }
 
@@ -554,6 +557,8 @@ namespace NCLA
             }
 
             EndDateTime = dateTimePicker2.Value;
+            // Marks the span as the user's, so SetDateTime does not put the log's span back.
+            isManualDateTime = true;
             RefreshReports();
         }
 

@@ -111,8 +111,8 @@ namespace NCLA
 
         private void SettingsLoad()
         {
-            FrmSettings frmSettings = new FrmSettings();
-            frmSettings.ShowDialog();
+            using (FrmSettings frmSettings = new FrmSettings())
+                frmSettings.ShowDialog();
         }
 
         /// <summary>
@@ -169,70 +169,77 @@ namespace NCLA
                 SetStatus(Status.StartResfresh);
                 _context?.Post(s =>
                 {
-                    Application.DoEvents();
-                    // Blocks until the current file read finishes so reports never see a partly
-                    // appended row list.
-                    _reloader.ReadTask.Wait();
-                    // Stops the reload timer while reports are built, so a new read cannot start
-                    // mid-refresh.
-                    _reloader._reloadTimer.Change(-1, -1);
-                    // Dates are set before filters because the filters use the chosen time range.
-                    SetDateTime();
-                    ApplyFilters();
-
-                    // Cases follow tab order; there is no case 8, so selecting that tab refreshes
-                    // nothing.
-                    switch (tabControl1.SelectedIndex)
+                    try
                     {
-                        case 0:
-                            GenerateFullView();
-                            break;
-                        case 1:
-                            GenerateDpsChart();
-                            break;
-                        case 2:
-                            eff_chart();
-                            break;
-                        case 3:
-                            GenerateSummaryDamage();
-                            GetGroupStats();
-                            break;
-                        case 4:
-                            GenerateDmgTable();
-                            GenerateDmgTable2();
-                            GenerateCompareDmg();
-                            FillSkillChart();
-                            break;
-                        case 5:
-                            GenerateTargetDmg();
-                            break;
-                        case 6:
-                            GenerateSummaryHp();
-                            break;
-                        case 7:
-                            IncomingHeal();
-                            break;
-                        case 9:
-                            GenerateDefChart();
-                            break;
-                        case 10:
-                            GeneratePDamageChart();
-                            break;
-                        case 11:
-                            GenerateKillChart();
-                            break;
-                        case 12:
-                            GenerateGetDamageChart();
-                            break;
-                        case 13:
-                            GenerateActivChart();
-                            break;
+                        Application.DoEvents();
+                        // Blocks until the current file read finishes so reports never see a partly
+                        // appended row list.
+                        _reloader.ReadTask.Wait();
+                        // Stops the reload timer while reports are built, so a new read cannot start
+                        // mid-refresh.
+                        _reloader._reloadTimer.Change(-1, -1);
+                        // Dates are set before filters because the filters use the chosen time range.
+                        SetDateTime();
+                        ApplyFilters();
+
+                        // Cases follow tab order; there is no case 8, so selecting that tab refreshes
+                        // nothing.
+                        switch (tabControl1.SelectedIndex)
+                        {
+                            case 0:
+                                GenerateFullView();
+                                break;
+                            case 1:
+                                GenerateDpsChart();
+                                break;
+                            case 2:
+                                eff_chart();
+                                break;
+                            case 3:
+                                GenerateSummaryDamage();
+                                GetGroupStats();
+                                break;
+                            case 4:
+                                GenerateDmgTable();
+                                GenerateDmgTable2();
+                                GenerateCompareDmg();
+                                FillSkillChart();
+                                break;
+                            case 5:
+                                GenerateTargetDmg();
+                                break;
+                            case 6:
+                                GenerateSummaryHp();
+                                break;
+                            case 7:
+                                IncomingHeal();
+                                break;
+                            case 9:
+                                GenerateDefChart();
+                                break;
+                            case 10:
+                                GeneratePDamageChart();
+                                break;
+                            case 11:
+                                GenerateKillChart();
+                                break;
+                            case 12:
+                                GenerateGetDamageChart();
+                                break;
+                            case 13:
+                                GenerateActivChart();
+                                break;
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        // The post runs outside the try below, so a failing report is logged here.
+                        ExLog.Error(e.Message, e);
                     }
 
                     _frmProgress.Visible = false;
                     SetStatus(Status.EndRefresh);
-                    // Restarts reloading after a 2000 ms delay; this is only reached when no
-                    // report throws, otherwise the timer stays stopped.
+                    // Restarts reloading after a 2000 ms delay, also when a report failed.
                     _reloader._reloadTimer.Change(2000, _reloader._interval);
                 }, null);
             }

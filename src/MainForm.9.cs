@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using NCLA.Classes;
@@ -28,6 +29,8 @@ namespace NCLA
         private double selectionend;
         private IEnumerable<ComparedSkill> ComparedPerson1;
         private IEnumerable<ComparedSkill> ComparedPerson2;
+        // One bold font for the report cells, so a rebind does not make a new one each time.
+        private static readonly Font BoldFont = new Font(Control.DefaultFont, FontStyle.Bold);
 
         public MainForm()
         {

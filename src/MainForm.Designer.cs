@@ -97,9 +97,7 @@ namespace NCLA
                         comma9 += (double)exDataGridView3.Rows[i].Cells[3].Value;
                         comma4 += (int)exDataGridView3.Rows[i].Cells[1].Value;
                     }
-                    exDataGridView3.Rows[i].Cells[2].Style.Font = new Font(
-                        Control.DefaultFont,
-                        FontStyle.Bold);
+                    exDataGridView3.Rows[i].Cells[2].Style.Font = BoldFont;
                     if (exDataGridView3.Rows[i].Cells[0].Style.ForeColor == Color.DarkGreen)
                     {
                         comma += (double)exDataGridView3.Rows[i].Cells[3].Value;
@@ -153,9 +151,7 @@ namespace NCLA
                                 comma15 += (int)exDataGridView9.Rows[i].Cells[1].Value;
                                 break;
                         }
-                    exDataGridView9.Rows[i].Cells[2].Style.Font = new Font(
-                        Control.DefaultFont,
-                        FontStyle.Bold);
+                    exDataGridView9.Rows[i].Cells[2].Style.Font = BoldFont;
                     if (exDataGridView9.Rows[i].Cells[0].Style.ForeColor == Color.DarkGreen)
                     {
                         comma += (double)exDataGridView9.Rows[i].Cells[3].Value;
@@ -300,7 +296,7 @@ namespace NCLA
                 IEnumerable<double> resdef = _reloader.CombatLogRows
                     .Where(x => x.DateTime > sd && x.DateTime < ed && x.Target == target && x.DamageIn != 0 && x.SkillType == "Physical" && x.AttackType != "ShowPowerDisplayName")
                     .Select(x => 100 - (x.DamageIn / x.DamageOut * 100));
-                return resdef.FirstOrDefault() != 0 ? resdef.DefaultIfEmpty(0).Average().ToString("#.##") + "%" : "0";
+                return resdef.DefaultIfEmpty(0).Average() != 0 ? resdef.DefaultIfEmpty(0).Average().ToString("#.##") + "%" : "0";
             }
 
             #region Catch
@@ -324,7 +320,7 @@ namespace NCLA
                 IEnumerable<double> dmgin = _reloader.CombatLogRows
                     .Where(x => x.DateTime > sd && x.DateTime < ed && x.Target == target && x.SkillType == "Physical" && x.AttackType != "ShowPowerDisplayName")
                     .Select(x => x.DamageIn);
-                return dmgin.FirstOrDefault() != 0 ? dmgin.DefaultIfEmpty(0).Sum().ToString("#,##") : "0";
+                return dmgin.Sum() != 0 ? dmgin.DefaultIfEmpty(0).Sum().ToString("#,##") : "0";
             }
 
             #region Catch

@@ -17,9 +17,10 @@ namespace NCLA
             try
             {
                 // Rows count only when SourceDesc starts with "P". If IsShowNonPlayers is set, the
-                // check compares the first character with itself, so every source passes.
+                // check compares the first character with itself, so every source with a
+                // description passes.
                 // numericUpDown1 sets how many top sources are kept.
-                var resultRows = _reloader.FiltredCombatLogRows.Where(r => r.SkillType == "Physical" && r.DamageIn != 0 && r.Source != "" && r.AttackType != "ShowPowerDisplayName" && r.SourceDesc.Substring(0, 1).Equals(IsShowNonPlayers ? r.SourceDesc.Substring(0, 1) : "P"))
+                var resultRows = _reloader.FiltredCombatLogRows.Where(r => r.SkillType == "Physical" && r.DamageIn != 0 && r.Source != "" && r.AttackType != "ShowPowerDisplayName" && r.SourceDesc != "" && r.SourceDesc.Substring(0, 1).Equals(IsShowNonPlayers ? r.SourceDesc.Substring(0, 1) : "P"))
                     .GroupBy(r => r.Source)
                     .Select(g => new { Source = g.Key, Damage = g.Sum(x => x.DamageIn) })
                     .OrderByDescending(x => x.Damage).Take((int)numericUpDown1.Value).ToList();

@@ -50,6 +50,8 @@ namespace NCLA
                         this.logFilesList.Add(logfile);
                     }
                 }
+                // Files that aged or no longer fit the size limit leave the list.
+                this.logFilesList.RemoveAll(x => !lastFilesiFileInfos.Any(f => f.Name.Equals(x.File.Name)));
                 return;
             }
             ExLog.Info(Strings.Reloader_GetLogFiles_nofolder);
@@ -175,9 +177,10 @@ namespace NCLA
                 }
                 else
                 {
-                    // A pass still running gets a follow-up read chained to it, and this tick
-                    // blocks until the pass ends.
-                    ReadTask.ContinueWith(newtask => ReadCsvFile(this._CancellationTokenSource.Token));
+                    // A pass still running gets a follow-up read chained to it, which the next
+                    // tick chains to in turn, so passes never overlap; this tick blocks until the
+                    // follow-up ends.
+                    ReadTask = ReadTask.ContinueWith(newtask => ReadCsvFile(this._CancellationTokenSource.Token));
 
                     ReadTask.Wait();
 
@@ -233,6 +236,9 @@ namespace NCLA
             catch (Exception e)
             {
                 ExLog.Error(e.Message, e);
+                // A failed read ends the pass, so a partial line list is not taken for a shorter
+                // file.
+                throw;
             }
 
 
@@ -269,10 +275,13 @@ namespace NCLA
                 }
 
                 // A shorter line list than last time means the file was replaced or truncated, so
-                // reading restarts from the first line and counters reset.
+                // the rows read so far are dropped, reading restarts from the first line and
+                // counters reset.
                 if (_lastRow > this.fl.Count)
                 {
                     _lastRow = 0;
+                    Diff = 0;
+                    CombatLogRows.Clear();
                 }
                 if (_lastRow == 0)
                 {
@@ -378,6 +387,8 @@ namespace NCLA
             catch (Exception e)
             {
                 ExLog.Error(e.Message, e);
+                // A failed pass reports no new rows.
+                Diff = 0;
             }
 
 

@@ -21,9 +21,10 @@ namespace NCLA.Classes
 			// Matched by control name, so renaming that menu item silently drops the picture.
 			if (e.Item.Name == "поддержатьПроектToolStripMenuItem")
 			{
-				var donateBackground = Resources.donate_small;
-				// The image is stretched to the item's full width and height.
-				e.Graphics.DrawImage(donateBackground,0,0, e.Item.Width, e.Item.Height);
+				// Each read of the resource makes a new bitmap, so it is disposed after drawing.
+				using (var donateBackground = Resources.donate_small)
+					// The image is stretched to the item's full width and height.
+					e.Graphics.DrawImage(donateBackground,0,0, e.Item.Width, e.Item.Height);
 			}
 			else
 		       	base.OnRenderMenuItemBackground(e);

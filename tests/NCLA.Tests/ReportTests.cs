@@ -21,7 +21,9 @@ namespace NCLA.Tests
         {
             Ui.Run(() =>
             {
-                using (var session = new Session(Fight()))
+                // A trap's hit carries a source name but no source description.
+                var trap = Line(40, "Trap", "Celes", "Шип", player: false, playerTarget: true).Replace(",C[10 Trap],", ",,");
+                using (var session = new Session(Fight().Take(4).Concat(new[] { trap }).Concat(Fight().Skip(4)).ToArray()))
                 {
                     session.Show(1);
 
@@ -63,7 +65,35 @@ namespace NCLA.Tests
 
                     Assert.Equal(T0.AddMinutes(1), session.Get<DateTimePicker>("dateTimePicker1").Value);
                     Assert.Equal(T0.AddMinutes(3), session.Get<DateTimePicker>("dateTimePicker2").Value);
+
+                    // The same minutes dragged the other way give the same span.
+                    area.CursorX.SelectionStart = 3;
+                    area.CursorX.SelectionEnd = 4;
+                    session.Call("chart9_CursorPositionChanging", chart, new CursorEventArgs(area));
+                    session.Call("chart9_SelectionRangeChanged", chart, new CursorEventArgs(area));
+                    Assert.Equal(T0.AddMinutes(1), session.Get<DateTimePicker>("dateTimePicker1").Value);
+                    Assert.Equal(T0.AddMinutes(3), session.Get<DateTimePicker>("dateTimePicker2").Value);
+
+                    // A drag that reaches the latest point ends the span there.
+                    area.CursorX.SelectionEnd = 1;
+                    session.Call("chart9_CursorPositionChanging", chart, new CursorEventArgs(area));
+                    session.Call("chart9_SelectionRangeChanged", chart, new CursorEventArgs(area));
+                    Assert.Equal(T0.AddMinutes(2), session.Get<DateTimePicker>("dateTimePicker1").Value);
+                    Assert.Equal(T0.AddMinutes(4), session.Get<DateTimePicker>("dateTimePicker2").Value);
+
+                    area.CursorX.SelectionStart = 4;
+                    area.CursorX.SelectionEnd = 3;
+                    session.Call("chart9_CursorPositionChanging", chart, new CursorEventArgs(area));
+                    session.Call("chart9_SelectionRangeChanged", chart, new CursorEventArgs(area));
                     session.Show(11);
+                    Assert.Equal(new[] { 2d }, Values(session.Get<Chart>("chart7").Series[0]));
+
+                    // A start set in the picker after a reset narrows the span as well.
+                    session.Refreshed(() => session.Call("Button1_Click", null, EventArgs.Empty));
+                    var picker = session.Get<DateTimePicker>("dateTimePicker1");
+                    picker.Focus();
+                    session.Refreshed(() => picker.Value = T0.AddMinutes(2));
+                    Assert.Equal(T0.AddMinutes(2), picker.Value);
                     Assert.Equal(new[] { 2d }, Values(session.Get<Chart>("chart7").Series[0]));
                 }
             });
@@ -96,7 +126,8 @@ namespace NCLA.Tests
         {
             Ui.Run(() =>
             {
-                using (var session = new Session(Fight()))
+                var dodged = Line(75, "Goblin", "Celes", "Удар дубиной", attackType: "Dodge", damageIn: 0, damageOut: 500, player: false, playerTarget: true);
+                using (var session = new Session(Fight().Take(5).Concat(new[] { dodged }).Concat(Fight().Skip(5)).ToArray()))
                 {
                     session.Show(4);
                     session.Choose("comboBox2", "ComboBox2_Click", "Aria");
@@ -112,6 +143,7 @@ namespace NCLA.Tests
                     Assert.Equal(string.Format("{0:#,##}", 1500d), session.Get<Label>("lab_GreenDmg1").Text);
                     Assert.Equal(string.Format("{0:#,##}", 300d), session.Get<Label>("lab_SelfDmg1").Text);
                     Assert.Equal("Aria : " + string.Format("{0:#,##}", 1800d), session.Get<ShLabel>("shLabel1").Text);
+                    Assert.Equal(string.Format("{0:#,##}", 1100d), session.Get<Label>("lab_GetDmg2").Text);
                     Assert.False(session.Get<DateTimePicker>("dateTimePicker3").Enabled);
 
                     session.Choose("comboBox1", "comboBox1_DropDown", "Aria");
@@ -137,6 +169,12 @@ namespace NCLA.Tests
                     Assert.Equal(new object[] { "Aria", "Celes" }, attackers.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
                     Assert.Equal(new object[] { "Точный удар", 2, 1000d, 1500d }, Cells(skills.Rows[0]).Take(4));
 
+                    // An attacker chosen under the first target, with no target clicked, is kept too.
+                    attackers.CurrentCell = attackers.Rows[1].Cells[0];
+                    session.Call("ExDataGridView6_CellClick", attackers, new DataGridViewCellEventArgs(0, 1));
+                    session.Show(5);
+                    Assert.Equal(new object[] { "Точный удар", 1, 600d }, Cells(skills.Rows[0]).Take(3));
+
                     targets.CurrentCell = targets.Rows[1].Cells[0];
                     session.Call("ExDataGridView5_CellClick", targets, new DataGridViewCellEventArgs(0, 1));
                     Assert.Equal(new object[] { "Orc", "Goblin" }, attackers.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
@@ -147,6 +185,21 @@ namespace NCLA.Tests
                     session.Show(5);
                     Assert.Equal(new object[] { "Orc", "Goblin" }, attackers.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
                     Assert.Equal(400d, skills.Rows[0].Cells[2].Value);
+
+                    // A span without the chosen target drills into its first target.
+                    session.Show(1);
+                    var area = session.Get<Chart>("chart9").ChartAreas[0];
+                    area.CursorX.SelectionStart = area.CursorX.SelectionEnd = 3;
+                    session.Call("chart9_CursorPositionChanging", null, new CursorEventArgs(area));
+                    session.Call("chart9_SelectionRangeChanged", null, new CursorEventArgs(area));
+                    session.Show(5);
+                    Assert.Equal(new object[] { "Goblin" }, targets.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                    Assert.Equal(new object[] { "Aria", "Celes" }, attackers.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+
+                    // With no target selected every row gets the gradient.
+                    targets.ClearSelection();
+                    using (var bitmap = new Bitmap(targets.Width, targets.Height))
+                        targets.DrawToBitmap(bitmap, new Rectangle(Point.Empty, targets.Size));
                 }
             });
         }
@@ -175,7 +228,8 @@ namespace NCLA.Tests
         {
             Ui.Run(() =>
             {
-                using (var session = new Session(Fight()))
+                var untargeted = Line(50, "Aria", "", "Прыжок", "Power").Replace(",C[20 ],", ",,");
+                using (var session = new Session(Fight().Take(4).Concat(new[] { untargeted }).Concat(Fight().Skip(4)).ToArray()))
                 {
                     session.Show(7);
 
