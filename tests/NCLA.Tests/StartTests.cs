@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using NCLA.Properties;
 using Xunit;
@@ -46,13 +48,12 @@ namespace NCLA.Tests
                     File.AppendAllLines(session.LogPath, new[] { Line(3, "Aria", "Goblin", "Точный удар") });
                     Ui.WaitFor(() => grid.RowCount == 4, "the appended row");
                     Ui.OnceShown(f => f.GetType().Name == "DialogForm", dialog => dialog.Close());
-                    session.Call("ОткрытьToolStripMenuItem_Click", null, System.EventArgs.Empty);
+                    session.Call("ОткрытьToolStripMenuItem_Click", null, EventArgs.Empty);
                     File.AppendAllLines(session.LogPath, new[] { Line(4, "Aria", "Goblin", "Точный удар") });
                     Ui.WaitFor(() => grid.RowCount == 5, "the row appended after the dialog");
                 }
             });
         }
-    
 
         [Fact]
         public void RowsAppendedWhileTheTimerKeepsTickingAreReadOnce()
@@ -66,10 +67,12 @@ namespace NCLA.Tests
                     File.AppendAllLines(session.LogPath, Enumerable.Range(0, 60000).Select(i => Line(200 + i / 10.0, "Aria", "Goblin", "Точный удар")));
                     // Ticks come faster than one read of the log takes.
                     timer.Change(0, 300);
-                    System.Threading.Thread.Sleep(4000);
+                    Thread.Sleep(4000);
                     timer.Change(-1, -1);
-                    Assert.True(System.Threading.SpinWait.SpinUntil(() => Ui.Get<System.Threading.Tasks.Task>(reloader, "ReadTask").IsCompleted, 60000));
+                    Assert.True(SpinWait.SpinUntil(() => Ui.Get<Task>(reloader, "ReadTask").IsCompleted, 60000));
                     Assert.Equal(60010, Ui.Get<IList>(reloader, "CombatLogRows").Count);
+                    // The refreshes the reads queued run before the window closes.
+                    Ui.Pump(1000);
                 }
             });
         }
@@ -90,7 +93,6 @@ namespace NCLA.Tests
                 }
             });
         }
-    
 
         [Fact]
         public void ReadingNewFilesTakesTheFolderLogsOfTheLastTwoHoursAndDropsOnesThatAge()
