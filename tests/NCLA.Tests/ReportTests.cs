@@ -55,36 +55,21 @@ namespace NCLA.Tests
                            .Concat(new[] { Line(250, "Aria", "Goblin", "Точный удар") }).ToArray()))
                 {
                     session.Show(1);
-                    var chart = session.Get<Chart>("chart9");
-                    var area = chart.ChartAreas[0];
+                    var from = session.Get<DateTimePicker>("dateTimePicker1");
+                    var to = session.Get<DateTimePicker>("dateTimePicker2");
                     // Points run from 10:04 down to 10:00; the drag goes from 10:01 (4) back to 10:02 (3).
-                    area.CursorX.SelectionStart = 4;
-                    area.CursorX.SelectionEnd = 3;
-                    session.Call("chart9_CursorPositionChanging", chart, new CursorEventArgs(area));
-                    session.Call("chart9_SelectionRangeChanged", chart, new CursorEventArgs(area));
-
-                    Assert.Equal(T0.AddMinutes(1), session.Get<DateTimePicker>("dateTimePicker1").Value);
-                    Assert.Equal(T0.AddMinutes(3), session.Get<DateTimePicker>("dateTimePicker2").Value);
+                    session.Drag(4, 3);
+                    Assert.Equal(new[] { T0.AddMinutes(1), T0.AddMinutes(3) }, new[] { from.Value, to.Value });
 
                     // The same minutes dragged the other way give the same span.
-                    area.CursorX.SelectionStart = 3;
-                    area.CursorX.SelectionEnd = 4;
-                    session.Call("chart9_CursorPositionChanging", chart, new CursorEventArgs(area));
-                    session.Call("chart9_SelectionRangeChanged", chart, new CursorEventArgs(area));
-                    Assert.Equal(T0.AddMinutes(1), session.Get<DateTimePicker>("dateTimePicker1").Value);
-                    Assert.Equal(T0.AddMinutes(3), session.Get<DateTimePicker>("dateTimePicker2").Value);
+                    session.Drag(3, 4);
+                    Assert.Equal(new[] { T0.AddMinutes(1), T0.AddMinutes(3) }, new[] { from.Value, to.Value });
 
                     // A drag that reaches the latest point ends the span there.
-                    area.CursorX.SelectionEnd = 1;
-                    session.Call("chart9_CursorPositionChanging", chart, new CursorEventArgs(area));
-                    session.Call("chart9_SelectionRangeChanged", chart, new CursorEventArgs(area));
-                    Assert.Equal(T0.AddMinutes(2), session.Get<DateTimePicker>("dateTimePicker1").Value);
-                    Assert.Equal(T0.AddMinutes(4), session.Get<DateTimePicker>("dateTimePicker2").Value);
+                    session.Drag(3, 1);
+                    Assert.Equal(new[] { T0.AddMinutes(2), T0.AddMinutes(4) }, new[] { from.Value, to.Value });
 
-                    area.CursorX.SelectionStart = 4;
-                    area.CursorX.SelectionEnd = 3;
-                    session.Call("chart9_CursorPositionChanging", chart, new CursorEventArgs(area));
-                    session.Call("chart9_SelectionRangeChanged", chart, new CursorEventArgs(area));
+                    session.Drag(4, 3);
                     session.Show(11);
                     Assert.Equal(new[] { 2d }, Values(session.Get<Chart>("chart7").Series[0]));
 
@@ -188,10 +173,7 @@ namespace NCLA.Tests
 
                     // A span without the chosen target drills into its first target.
                     session.Show(1);
-                    var area = session.Get<Chart>("chart9").ChartAreas[0];
-                    area.CursorX.SelectionStart = area.CursorX.SelectionEnd = 3;
-                    session.Call("chart9_CursorPositionChanging", null, new CursorEventArgs(area));
-                    session.Call("chart9_SelectionRangeChanged", null, new CursorEventArgs(area));
+                    session.Drag(3, 3);
                     session.Show(5);
                     Assert.Equal(new object[] { "Goblin" }, targets.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
                     Assert.Equal(new object[] { "Aria", "Celes" }, attackers.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using NCLA.Classes;
 using Xunit;
 
@@ -165,6 +166,18 @@ namespace NCLA.Tests
             glyph.Text = "";
             start();
             Ui.WaitFor(() => glyph.Text == "▄", "the refresh");
+        }
+
+        /// <summary>
+        /// Ends a drag across the damage chart's points, given as the chart counts them from 1.
+        /// </summary>
+        public void Drag(double start, double end)
+        {
+            var area = Get<Chart>("chart9").ChartAreas[0];
+            area.CursorX.SelectionStart = start;
+            area.CursorX.SelectionEnd = end;
+            Call("chart9_CursorPositionChanging", null, new CursorEventArgs(area));
+            Call("chart9_SelectionRangeChanged", null, new CursorEventArgs(area));
         }
 
         /// <summary>
