@@ -296,7 +296,8 @@ namespace NCLA
                 IEnumerable<double> resdef = _reloader.CombatLogRows
                     .Where(x => x.DateTime > sd && x.DateTime < ed && x.Target == target && x.DamageIn != 0 && x.SkillType == "Physical" && x.AttackType != "ShowPowerDisplayName")
                     .Select(x => 100 - (x.DamageIn / x.DamageOut * 100));
-                return resdef.DefaultIfEmpty(0).Average() != 0 ? resdef.DefaultIfEmpty(0).Average().ToString("#.##") + "%" : "0";
+                var average = resdef.DefaultIfEmpty(0).Average();
+                return average != 0 ? average.ToString("#.##") + "%" : "0";
             }
 
             #region Catch
@@ -320,7 +321,8 @@ namespace NCLA
                 IEnumerable<double> dmgin = _reloader.CombatLogRows
                     .Where(x => x.DateTime > sd && x.DateTime < ed && x.Target == target && x.SkillType == "Physical" && x.AttackType != "ShowPowerDisplayName")
                     .Select(x => x.DamageIn);
-                return dmgin.Sum() != 0 ? dmgin.DefaultIfEmpty(0).Sum().ToString("#,##") : "0";
+                var sum = dmgin.Sum();
+                return sum != 0 ? sum.ToString("#,##") : "0";
             }
 
             #region Catch
