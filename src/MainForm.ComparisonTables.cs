@@ -117,7 +117,7 @@ namespace NCLA
                                                           && r.SkillType == "Physical" && r.Source == n
                                                           && r.AttackType != "ShowPowerDisplayName"
                                                           && r.DamageIn > 1)
-                                                  .GroupBy(r => new q<string>(r.Skill))
+                                                  .GroupBy(r => new { Умение = r.Skill })
                                                   .Select(g => new ComparedSkill
                                                   (
                                                       g.Key.Умение,
@@ -264,7 +264,7 @@ namespace NCLA
                                                           && r.Source == n
                                                           && r.AttackType != "ShowPowerDisplayName"
                                                             && r.DamageIn > 1)
-                                                  .GroupBy(r => new q<string>(r.Skill))
+                                                  .GroupBy(r => new { Умение = r.Skill })
                                                   .Select(g => new ComparedSkill
                                                   (
                                                       g.Key.Умение,
