@@ -32,7 +32,7 @@ namespace NCLA
                 var enddate1 = dateTimePicker4.Value;
                 var enddate2 = dateTimePicker6.Value;
 
-                string rowceller;
+                string skillType;
                 foreach (DataGridViewRow row in exDataGridView3.Rows)
                 {
                     var exitst = false;
@@ -60,147 +60,147 @@ namespace NCLA
                     }
                 }
 
-                double comma = 0;
-                double comma2 = 0;
-                var comma3 = 0;
-                var comma4 = 0;
-                var comma5 = 0;
-                var comma6 = 0;
-                double comma7 = 0;
-                double comma8 = 0;
-                double comma9 = 0;
-                double comma10 = 0;
-                double comma11 = 0;
-                double comma12 = 0;
-                var comma13 = 0;
-                var comma14 = 0;
-                var comma15 = 0;
-                double other = 0;
+                double commonDamage = 0;
+                double ownDamage = 0;
+                var commonCount = 0;
+                var dailyCount1 = 0;
+                var encounterCount1 = 0;
+                var atWillCount1 = 0;
+                double encounterDamage1 = 0;
+                double atWillDamage1 = 0;
+                double dailyDamage1 = 0;
+                double encounterDamage2 = 0;
+                double atWillDamage2 = 0;
+                double dailyDamage2 = 0;
+                var encounterCount2 = 0;
+                var atWillCount2 = 0;
+                var dailyCount2 = 0;
+                double totalDamage = 0;
                 for (var i = 0; i < exDataGridView3.RowCount; i++)
                 {
-                    other += (double)exDataGridView3.Rows[i].Cells[3].Value;
+                    totalDamage += (double)exDataGridView3.Rows[i].Cells[3].Value;
                     if (exDataGridView3.Rows[i].Cells[2].Value.Equals(Strings.MainForm_Compared_GetType_Б))
                     {
                         exDataGridView3.Rows[i].Cells[2].Style.ForeColor = Color.Red;
-                        comma7 += (double)exDataGridView3.Rows[i].Cells[3].Value;
-                        comma5 += (int)exDataGridView3.Rows[i].Cells[1].Value;
+                        encounterDamage1 += (double)exDataGridView3.Rows[i].Cells[3].Value;
+                        encounterCount1 += (int)exDataGridView3.Rows[i].Cells[1].Value;
                     }
                     if (exDataGridView3.Rows[i].Cells[2].Value.Equals(Strings.MainForm_Compared_GetType_С))
                     {
                         exDataGridView3.Rows[i].Cells[2].Style.ForeColor = Color.DarkCyan;
-                        comma8 += (double)exDataGridView3.Rows[i].Cells[3].Value;
-                        comma6 += (int)exDataGridView3.Rows[i].Cells[1].Value;
+                        atWillDamage1 += (double)exDataGridView3.Rows[i].Cells[3].Value;
+                        atWillCount1 += (int)exDataGridView3.Rows[i].Cells[1].Value;
                     }
                     if (exDataGridView3.Rows[i].Cells[2].Value.Equals(Strings.MainForm_Compared_GetType_Е))
                     {
                         exDataGridView3.Rows[i].Cells[2].Style.ForeColor = Color.Fuchsia;
-                        comma9 += (double)exDataGridView3.Rows[i].Cells[3].Value;
-                        comma4 += (int)exDataGridView3.Rows[i].Cells[1].Value;
+                        dailyDamage1 += (double)exDataGridView3.Rows[i].Cells[3].Value;
+                        dailyCount1 += (int)exDataGridView3.Rows[i].Cells[1].Value;
                     }
                     exDataGridView3.Rows[i].Cells[2].Style.Font = BoldFont;
                     if (exDataGridView3.Rows[i].Cells[0].Style.ForeColor == Color.DarkGreen)
                     {
-                        comma += (double)exDataGridView3.Rows[i].Cells[3].Value;
-                        comma3 += (int)exDataGridView3.Rows[i].Cells[1].Value;
+                        commonDamage += (double)exDataGridView3.Rows[i].Cells[3].Value;
+                        commonCount += (int)exDataGridView3.Rows[i].Cells[1].Value;
                     }
                     else
                     {
-                        comma2 += (double)exDataGridView3.Rows[i].Cells[3].Value;
+                        ownDamage += (double)exDataGridView3.Rows[i].Cells[3].Value;
                     }
                 }
-                lab_GreenDmg1.Text = string.Format("{0:#,##}", comma);
-                lab_GreenCount1.Text = string.Format("{0:#,##}", comma3);
-                lab_SelfDmg1.Text = string.Format("{0:#,##}", comma2);
+                lab_GreenDmg1.Text = string.Format("{0:#,##}", commonDamage);
+                lab_GreenCount1.Text = string.Format("{0:#,##}", commonCount);
+                lab_SelfDmg1.Text = string.Format("{0:#,##}", ownDamage);
                 lab_AverageCrit1.Text = AverageCrit(ComparedPerson1);
                 lab_AverageAcc1.Text = AverageAcc(ComparedPerson1);
                 lab_AverageEff1.Text = string.Format("{0:0.00\\%}", AverageEff(stardate1, enddate1, p2));
                 lab_AverageDef1.Text = string.Format("{0:0.00\\%}", AverageDef(stardate1, enddate1, p2));
                 lab_GetDmg1.Text = string.Format("{0:#,##}", GetDmg(stardate1, enddate1, p2));
                 lab_Deaths1.Text = string.Format("{0:#,##}", Deaths(stardate1, enddate1, p2));
-                lab_encounter1.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma7, comma7 / other * 100);
-                lab_atwill1.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma8, comma8 / other * 100);
-                lab_daily1.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma9, comma9 / other * 100);
-                var ser = comma / comma3;
+                lab_encounter1.Text = string.Format("{0:#,##} ({1:0.00\\%})", encounterDamage1, encounterDamage1 / totalDamage * 100);
+                lab_atwill1.Text = string.Format("{0:#,##} ({1:0.00\\%})", atWillDamage1, atWillDamage1 / totalDamage * 100);
+                lab_daily1.Text = string.Format("{0:#,##} ({1:0.00\\%})", dailyDamage1, dailyDamage1 / totalDamage * 100);
+                var commonAveragePerHit1 = commonDamage / commonCount;
 
-                comma = 0;
-                comma2 = 0;
-                comma3 = 0;
-                other = 0;
+                commonDamage = 0;
+                ownDamage = 0;
+                commonCount = 0;
+                totalDamage = 0;
                 for (var i = 0; i < exDataGridView9.RowCount; i++)
                 {
-                    other += (double)exDataGridView9.Rows[i].Cells[3].Value;
-                    rowceller = exDataGridView9.Rows[i].Cells[2].Value as string;
-                    if (rowceller != null)
-                        switch (rowceller)
+                    totalDamage += (double)exDataGridView9.Rows[i].Cells[3].Value;
+                    skillType = exDataGridView9.Rows[i].Cells[2].Value as string;
+                    if (skillType != null)
+                        switch (skillType)
                         {
                             case "Б":
                                 exDataGridView9.Rows[i].Cells[2].Style.ForeColor = Color.Red;
-                                comma10 += (double)exDataGridView9.Rows[i].Cells[3].Value;
-                                comma13 += (int)exDataGridView9.Rows[i].Cells[1].Value;
+                                encounterDamage2 += (double)exDataGridView9.Rows[i].Cells[3].Value;
+                                encounterCount2 += (int)exDataGridView9.Rows[i].Cells[1].Value;
                                 break;
 
                             case "С":
                                 exDataGridView9.Rows[i].Cells[2].Style.ForeColor = Color.DarkCyan;
-                                comma11 += (double)exDataGridView9.Rows[i].Cells[3].Value;
-                                comma14 += (int)exDataGridView9.Rows[i].Cells[1].Value;
+                                atWillDamage2 += (double)exDataGridView9.Rows[i].Cells[3].Value;
+                                atWillCount2 += (int)exDataGridView9.Rows[i].Cells[1].Value;
                                 break;
 
                             case "Е":
                                 exDataGridView9.Rows[i].Cells[2].Style.ForeColor = Color.Fuchsia;
-                                comma12 += (double)exDataGridView9.Rows[i].Cells[3].Value;
-                                comma15 += (int)exDataGridView9.Rows[i].Cells[1].Value;
+                                dailyDamage2 += (double)exDataGridView9.Rows[i].Cells[3].Value;
+                                dailyCount2 += (int)exDataGridView9.Rows[i].Cells[1].Value;
                                 break;
                         }
                     exDataGridView9.Rows[i].Cells[2].Style.Font = BoldFont;
                     if (exDataGridView9.Rows[i].Cells[0].Style.ForeColor == Color.DarkGreen)
                     {
-                        comma += (double)exDataGridView9.Rows[i].Cells[3].Value;
-                        comma3 += (int)exDataGridView9.Rows[i].Cells[1].Value;
+                        commonDamage += (double)exDataGridView9.Rows[i].Cells[3].Value;
+                        commonCount += (int)exDataGridView9.Rows[i].Cells[1].Value;
                     }
                     else
                     {
-                        comma2 += (double)exDataGridView9.Rows[i].Cells[3].Value;
+                        ownDamage += (double)exDataGridView9.Rows[i].Cells[3].Value;
                     }
                 }
-                lab_GreenDmg2.Text = string.Format("{0:#,##}", comma);
-                lab_GreenCount2.Text = string.Format("{0:#,##}", comma3);
-                lab_SelfDmg2.Text = string.Format("{0:#,##}", comma2);
-                lab_encounter2.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma10, comma10 / other * 100);
-                lab_atwill2.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma11, comma11 / other * 100);
-                lab_daily2.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma12, comma12 / other * 100);
-                lab_atwill1_с.Text = string.Format("{0:#,##}", comma6);
-                lab_encounter1_с.Text = string.Format("{0:#,##}", comma5);
-                lab_daily1_с.Text = string.Format("{0:#,##}", comma4);
-                lab_atwill1_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma8 / comma6,
-                    comma8 / comma6 / (comma11 / comma14) * 100);
-                lab_encounter1_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma7 / comma5,
-                    comma7 / comma5 / (comma10 / comma13) * 100);
-                lab_daily1_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma9 / comma4,
-                    comma9 / comma4 / (comma12 / comma15) * 100);
-                lab_atwill2_c.Text = string.Format("{0:#,##}", comma14);
-                lab_encounter2_c.Text = string.Format("{0:#,##}", comma13);
-                lab_daily2_c.Text = string.Format("{0:#,##}", comma15);
-                lab_atwill2_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma11 / comma14,
-                    comma11 / comma14 / (comma8 / comma6) * 100);
-                lab_encounter2_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma10 / comma13,
-                    comma10 / comma13 / (comma7 / comma5) * 100);
-                lab_daily2_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", comma12 / comma15,
-                    comma12 / comma15 / (comma9 / comma4) * 100);
-                lab_classsum1.Text = string.Format("{0:#,##}", comma7 + comma8 + comma9);
-                lab_classsum2.Text = string.Format("{0:#,##}", comma10 + comma11 + comma12);
-                lab_classcount1.Text = string.Format("{0:#,##}", comma6 + comma5 + comma4);
-                lab_classaverage1.Text = string.Format("{0:#,##}", (comma7 + comma8 + comma9) / (comma6 + comma5 + comma4));
-                lab_classcount2.Text = string.Format("{0:#,##}", comma14 + comma13 + comma15);
-                lab_classaverage2.Text = string.Format("{0:#,##}", (comma10 + comma11 + comma12) / (comma14 + comma13 + comma15));
+                lab_GreenDmg2.Text = string.Format("{0:#,##}", commonDamage);
+                lab_GreenCount2.Text = string.Format("{0:#,##}", commonCount);
+                lab_SelfDmg2.Text = string.Format("{0:#,##}", ownDamage);
+                lab_encounter2.Text = string.Format("{0:#,##} ({1:0.00\\%})", encounterDamage2, encounterDamage2 / totalDamage * 100);
+                lab_atwill2.Text = string.Format("{0:#,##} ({1:0.00\\%})", atWillDamage2, atWillDamage2 / totalDamage * 100);
+                lab_daily2.Text = string.Format("{0:#,##} ({1:0.00\\%})", dailyDamage2, dailyDamage2 / totalDamage * 100);
+                lab_atwill1_с.Text = string.Format("{0:#,##}", atWillCount1);
+                lab_encounter1_с.Text = string.Format("{0:#,##}", encounterCount1);
+                lab_daily1_с.Text = string.Format("{0:#,##}", dailyCount1);
+                lab_atwill1_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", atWillDamage1 / atWillCount1,
+                    atWillDamage1 / atWillCount1 / (atWillDamage2 / atWillCount2) * 100);
+                lab_encounter1_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", encounterDamage1 / encounterCount1,
+                    encounterDamage1 / encounterCount1 / (encounterDamage2 / encounterCount2) * 100);
+                lab_daily1_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", dailyDamage1 / dailyCount1,
+                    dailyDamage1 / dailyCount1 / (dailyDamage2 / dailyCount2) * 100);
+                lab_atwill2_c.Text = string.Format("{0:#,##}", atWillCount2);
+                lab_encounter2_c.Text = string.Format("{0:#,##}", encounterCount2);
+                lab_daily2_c.Text = string.Format("{0:#,##}", dailyCount2);
+                lab_atwill2_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", atWillDamage2 / atWillCount2,
+                    atWillDamage2 / atWillCount2 / (atWillDamage1 / atWillCount1) * 100);
+                lab_encounter2_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", encounterDamage2 / encounterCount2,
+                    encounterDamage2 / encounterCount2 / (encounterDamage1 / encounterCount1) * 100);
+                lab_daily2_avr.Text = string.Format("{0:#,##} ({1:0.00\\%})", dailyDamage2 / dailyCount2,
+                    dailyDamage2 / dailyCount2 / (dailyDamage1 / dailyCount1) * 100);
+                lab_classsum1.Text = string.Format("{0:#,##}", encounterDamage1 + atWillDamage1 + dailyDamage1);
+                lab_classsum2.Text = string.Format("{0:#,##}", encounterDamage2 + atWillDamage2 + dailyDamage2);
+                lab_classcount1.Text = string.Format("{0:#,##}", atWillCount1 + encounterCount1 + dailyCount1);
+                lab_classaverage1.Text = string.Format("{0:#,##}", (encounterDamage1 + atWillDamage1 + dailyDamage1) / (atWillCount1 + encounterCount1 + dailyCount1));
+                lab_classcount2.Text = string.Format("{0:#,##}", atWillCount2 + encounterCount2 + dailyCount2);
+                lab_classaverage2.Text = string.Format("{0:#,##}", (encounterDamage2 + atWillDamage2 + dailyDamage2) / (atWillCount2 + encounterCount2 + dailyCount2));
                 lab_AverageCrit2.Text = AverageCrit(ComparedPerson2);
                 lab_AverageAcc2.Text = AverageAcc(ComparedPerson2);
                 lab_AverageEff2.Text = string.Format("{0:0.00\\%}", AverageEff(stardate2, enddate2, p1));
                 lab_AverageDef2.Text = string.Format("{0:0.00\\%}", AverageDef(stardate2, enddate2, p1));
                 lab_GetDmg2.Text = string.Format("{0:#,##}", GetDmg(stardate2, enddate2, p1));
                 lab_Deaths2.Text = string.Format("{0:#,##}", Deaths(stardate2, enddate2, p1));
-                var ser2 = comma / comma3;
-                lab_AveragePerSkill1.Text = string.Format("{0:#,##} ({1:0.00\\%})", ser, ser / ser2 * 100);
-                lab_AveragePerSkill2.Text = string.Format("{0:#,##} ({1:0.00\\%})", ser2, ser2 / ser * 100);
+                var commonAveragePerHit2 = commonDamage / commonCount;
+                lab_AveragePerSkill1.Text = string.Format("{0:#,##} ({1:0.00\\%})", commonAveragePerHit1, commonAveragePerHit1 / commonAveragePerHit2 * 100);
+                lab_AveragePerSkill2.Text = string.Format("{0:#,##} ({1:0.00\\%})", commonAveragePerHit2, commonAveragePerHit2 / commonAveragePerHit1 * 100);
             }
 
             #region Catch
@@ -396,7 +396,7 @@ namespace NCLA
                 {
                     return;
                 }
-                var enumerable = _reloader
+                var skillDamage = _reloader
                     .CombatLogRows
                     .Where(r => r.DateTime > sd &&
                                 r.DateTime < ed &&
@@ -411,7 +411,7 @@ namespace NCLA
                         Урон = g.Sum(x => x.DamageIn)
                     })
                     .OrderByDescending(x => x.Урон);
-                chart11.DataSource = enumerable.Distinct();
+                chart11.DataSource = skillDamage.Distinct();
                 chart11.Series[0].YValueMembers = "Урон";
                 chart11.Series[0].XValueMember = "Умение";
                 chart11.DataBind();
