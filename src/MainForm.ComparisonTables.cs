@@ -113,7 +113,7 @@ namespace NCLA
                 // percent is 25. With 5 Dodge rows, accuracy is 100 - 5/20*100 = 75. With 4
                 // Critical rows, crit is 20. The Flank share is computed the same way into bp. The
                 // (double) casts keep these ratios from being integer divisions.
-                var dan = _reloader.CombatLogRows.Where(r => r.DateTime > sd && r.DateTime < ed
+                var skillRows = _reloader.CombatLogRows.Where(r => r.DateTime > sd && r.DateTime < ed
                                                           && r.SkillType == "Physical" && r.Source == n
                                                           && r.AttackType != "ShowPowerDisplayName"
                                                           && r.DamageIn > 1)
@@ -124,7 +124,7 @@ namespace NCLA
                                                       g.Count(),
                                                       Compared_GetType(g.Key.Умение),
                                                       g.Sum(x => x.DamageIn),
-                                                      ((double)g.Sum(x => x.DamageIn) / sumdmg) * 100,
+                                                      (g.Sum(x => x.DamageIn) / sumdmg) * 100,
                                                       g.Average(x => x.DamageIn),
                                                       g.Max(x => x.DamageIn),
                                                       (g.Sum(x => x.DamageIn) / g.Sum(x => x.DamageOut)) * 100,
@@ -140,7 +140,7 @@ namespace NCLA
                 // and alignment.
                 exDataGridView3.RowTemplate.DefaultCellStyle.Padding = CurentDefaultPadding;
                 exDataGridView3.RowTemplate.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                exDataGridView3.DataSource = dan.ToList();
+                exDataGridView3.DataSource = skillRows.ToList();
                 // Columns are generated from ComparedSkill's property names. Renaming a property
                 // breaks these lookups by name.
                 exDataGridView3.Columns["skill"].DefaultCellStyle.Font = new Font(Control.DefaultFont, FontStyle.Bold);
@@ -165,9 +165,9 @@ namespace NCLA
                     column.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCellsExceptHeader;
                 }
 
-                shLabel1.Text = $@"{n} : {dan.Sum(x => x.summ):#,##}";
+                shLabel1.Text = $@"{n} : {skillRows.Sum(x => x.summ):#,##}";
                 // Kept so the two characters' rows can be compared later.
-                ComparedPerson1 = dan;
+                ComparedPerson1 = skillRows;
             }
             catch (Exception ex)
             {
@@ -259,7 +259,7 @@ namespace NCLA
                                 $"{Strings.MainForm_GenerateDmgTable_NoDamagePart2}");
                     return;
                 }
-                var dan = _reloader.CombatLogRows.Where(r => r.DateTime > sd && r.DateTime < ed
+                var skillRows = _reloader.CombatLogRows.Where(r => r.DateTime > sd && r.DateTime < ed
                                                           && r.SkillType == "Physical" 
                                                           && r.Source == n
                                                           && r.AttackType != "ShowPowerDisplayName"
@@ -271,7 +271,7 @@ namespace NCLA
                                                       g.Count(),
                                                       Compared_GetType(g.Key.Умение),
                                                       g.Sum(x => x.DamageIn),
-                                                      ((double)g.Sum(x => x.DamageIn) / sumdmg) * 100,
+                                                      (g.Sum(x => x.DamageIn) / sumdmg) * 100,
                                                       g.Average(x => x.DamageIn),
                                                       g.Max(x => x.DamageIn),
                                                       (g.Sum(x => x.DamageIn) / g.Sum(x => x.DamageOut)) * 100,
@@ -285,7 +285,7 @@ namespace NCLA
                                                   .OrderByDescending(r => r.summ).ToList();
                 exDataGridView9.RowTemplate.DefaultCellStyle.Padding = CurentDefaultPadding;
                 exDataGridView9.RowTemplate.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                exDataGridView9.DataSource = dan.ToList();
+                exDataGridView9.DataSource = skillRows.ToList();
                 exDataGridView9.Columns["skill"].DefaultCellStyle.Font = new Font(Control.DefaultFont, FontStyle.Bold);
                 exDataGridView9.Columns["summ"].DefaultCellStyle.Format = "N";
                 exDataGridView9.Columns["percent"].DefaultCellStyle.Format = @"0.00\%";
@@ -307,8 +307,8 @@ namespace NCLA
                 // The grid is made visible only after a successful build, so an empty result
                 // leaves its previous visibility unchanged.
                 exDataGridView9.Visible = true;
-                shLabel2.Text = $@"{n} : {dan.Sum(x => x.summ):#,##}";
-                ComparedPerson2 = dan;
+                shLabel2.Text = $@"{n} : {skillRows.Sum(x => x.summ):#,##}";
+                ComparedPerson2 = skillRows;
             }
             catch (Exception ex)
             {

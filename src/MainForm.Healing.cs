@@ -24,7 +24,7 @@ namespace NCLA
                     .Select(r => r.DamageIn).Sum();
                 // Groups twice: first by healer and skill so efficiency and crit rate are per
                 // skill, then by healer, averaging those per-skill rates unweighted by cast count.
-                var ss = _reloader.FiltredCombatLogRows
+                var healerRows = _reloader.FiltredCombatLogRows
                     .Where(r => r.DateTime > StartDateTime && r.DateTime < EndDateTime)
                     .Where(r => r.SkillType == "HitPoints" && r.DamageIn != 0 && r.Source != "")
                     .GroupBy(r => new { r.Source, r.Skill })
@@ -42,14 +42,14 @@ namespace NCLA
                         g.Sum(x => x.count),
                         g.Sum(x => x.dmgin),
                         g.Sum(x => x.dmgout),
-                        g.Sum(x => x.dmgin) / (double)sumhp * 100 * -1,
+                        g.Sum(x => x.dmgin) / sumhp * 100 * -1,
                         g.Where(s => s.eff != 100).Select(s => s.eff).DefaultIfEmpty(100).Average(),
                         g.Where(s => s.crit != 0).Select(s => s.crit).DefaultIfEmpty().Average()
                     ))
                     .OrderByDescending(x=>x.dmgin);
-                // ss is a deferred query, so binding the chart and then calling ToList for the
+                // healerRows is a deferred query, so binding the chart and then calling ToList for the
                 // grid runs it twice.
-                chart8.DataSource = ss;
+                chart8.DataSource = healerRows;
                 chart8.Series[0].YValueMembers = $"{nameof(HealingPlayers.dmgin)}";
                 chart8.Series[0].XValueMember = $"{nameof(HealingPlayers.source)}";
                 chart8.DataBind();
@@ -61,7 +61,7 @@ namespace NCLA
                 exDataGridView8.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 exDataGridView8.RowTemplate.DefaultCellStyle.Padding = CurentDefaultPadding;
                 exDataGridView8.RowTemplate.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                exDataGridView8.DataSource = ss.ToList();
+                exDataGridView8.DataSource = healerRows.ToList();
                 exDataGridView8.Columns[0].DefaultCellStyle.Font = new System.Drawing.Font(Control.DefaultFont, System.Drawing.FontStyle.Bold);
                 exDataGridView8.Columns[2].DefaultCellStyle.Format = "N";
                 exDataGridView8.Columns[3].DefaultCellStyle.Format = "N";
@@ -69,7 +69,7 @@ namespace NCLA
                 exDataGridView8.Columns[5].DefaultCellStyle.Format = "0.00\\%";
                 exDataGridView8.Columns[6].DefaultCellStyle.Format = "0.00\\%";
 
-                // Row 0 is the top healer because ss is ordered by dmgin descending; with no rows
+                // Row 0 is the top healer because healerRows is ordered by dmgin descending; with no rows
                 // the indexer throws and the catch logs it.
                 GetDetiledHP((string)exDataGridView8.Rows[0].Cells[0].Value);
             }

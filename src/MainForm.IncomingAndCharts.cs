@@ -21,7 +21,7 @@ namespace NCLA
                 // Rows are kept only when the target description's first letter matches the
                 // source's (non-players shown) or is "P". A description with no first letter to
                 // compare leaves the row out.
-                var count = _reloader.CombatLogRows.Where(r =>
+                var targetStats = _reloader.CombatLogRows.Where(r =>
                         r.DateTime > StartDateTime
                      && r.DateTime < EndDateTime
                      && r.AttackType != "ShowPowerDisplayName"
@@ -63,7 +63,7 @@ namespace NCLA
                         Игрок = g.Key.Name,
                         ИсхЛечение = g.Sum(x => x.DamageOut) * -1,
                         ПолученоЛечения = g.Sum(x => x.DamageIn) * -1,
-                        Эффект = (((double)g.Sum(x => x.DamageIn) / g.Sum(x => x.DamageOut))) * 100
+                        Эффект = ((g.Sum(x => x.DamageIn) / g.Sum(x => x.DamageOut))) * 100
                     });
                 // SelfHealing groups the same kind of rows by source, with no target-letter
                 // filter. Rows with an empty Source are dropped so they don't form a nameless
@@ -82,13 +82,13 @@ namespace NCLA
                         Игрок = g.Key.Name,
                         ИсхЛечение = g.Sum(x => x.DamageOut) * -1,
                         ПолученоЛечения = g.Sum(x => x.DamageIn) * -1,
-                        Эффект = (((double)g.Sum(x => x.DamageIn) / g.Sum(x => x.DamageOut))) * 100
+                        Эффект = ((g.Sum(x => x.DamageIn) / g.Sum(x => x.DamageOut))) * 100
                     });
 
                 // Only players who received Physical damage above zero get a table row. A player
                 // with healing but no such damage is left out.
-                var IncomingHealTable =
-                        count.Where(g => g.ПолученоУрона > 0).Select(g => new IncomingHealTable(
+                var tableRows =
+                        targetStats.Where(g => g.ПолученоУрона > 0).Select(g => new IncomingHealTable(
                             g.Игрок,
                             g.ПоглащеноУрона,
                             g.ПоглащеноЩитом,
@@ -107,11 +107,11 @@ namespace NCLA
                             g.Умер
                         ));
                 // With no rows the grid is emptied, so it does not show a previous span's data.
-                if (!IncomingHealTable.Any()) { exDataGridView11.DataSource = null; return; }
+                if (!tableRows.Any()) { exDataGridView11.DataSource = null; return; }
                 exDataGridView11.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 exDataGridView11.RowTemplate.DefaultCellStyle.Padding = CurentDefaultPadding;
                 exDataGridView11.RowTemplate.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                exDataGridView11.DataSource = IncomingHealTable.OrderByDescending(x => x.reciveddamage).ToList();
+                exDataGridView11.DataSource = tableRows.OrderByDescending(x => x.reciveddamage).ToList();
 
                 // Column indexes follow the property order of IncomingHealTable. Reordering its
                 // properties shifts these formats onto the wrong columns.

@@ -28,10 +28,10 @@ namespace NCLA
                     g.Key.target,
                     g.Sum(x => x.DamageIn),
                     g.Sum(x => x.DamageOut),
-                    (g.Count(x => x.AttackType.Contains("Dodge")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Dodge")) / (double)g.Count()) * 100,
+                    (g.Count(x => x.AttackType.Contains("Dodge")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Dodge")) / g.Count()) * 100,
                     (g.Sum(x => x.DamageOut) == 0) ? 0 : (g.Sum(x => x.DamageIn) / g.Sum(x => x.DamageOut)) * 100,
-                    (g.Count(x => x.AttackType.Contains("Critical")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Critical")) / (double)g.Count()) * 100,
-                    (g.Count(x => x.AttackType.Contains("Flank")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Flank")) / (double)g.Count()) * 100,
+                    (g.Count(x => x.AttackType.Contains("Critical")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Critical")) / g.Count()) * 100,
+                    (g.Count(x => x.AttackType.Contains("Flank")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Flank")) / g.Count()) * 100,
                     (g.Count(x => x.AttackType.Contains("Kill")) == 0) ? 0 : g.Count(x => x.AttackType.Contains("Kill"))
                 ))
                 .OrderByDescending(r => r.dmgin);
@@ -139,10 +139,10 @@ namespace NCLA
                     g.Key.source,
                     g.Sum(x => x.DamageIn),
                     g.Sum(x => x.DamageOut),
-                    (g.Count(x => x.AttackType.Contains("Dodge")) == 0) ? 100 : 100 - ((double)g.Count(x => x.AttackType.Contains("Dodge")) / (double)g.Count()) * 100,
+                    (g.Count(x => x.AttackType.Contains("Dodge")) == 0) ? 100 : 100 - ((double)g.Count(x => x.AttackType.Contains("Dodge")) / g.Count()) * 100,
                     (g.Sum(x => x.DamageOut) == 0) ? 0 : (g.Sum(x => x.DamageIn) / g.Sum(x => x.DamageOut)) * 100,
-                    (g.Count(x => x.AttackType.Contains("Critical")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Critical")) / (double)g.Count()) * 100,
-                    (g.Count(x => x.AttackType.Contains("Flank")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Flank")) / (double)g.Count()) * 100,
+                    (g.Count(x => x.AttackType.Contains("Critical")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Critical")) / g.Count()) * 100,
+                    (g.Count(x => x.AttackType.Contains("Flank")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Flank")) / g.Count()) * 100,
                     (g.Count(x => x.AttackType.Contains("Kill")) == 0) ? 0 : g.Count(x => x.AttackType.Contains("Kill"))
                 ))
                 .OrderByDescending(r => r.dmgin);
@@ -209,10 +209,10 @@ namespace NCLA
                     g.Max(x => x.DamageIn),
                     g.Sum(x => x.DamageIn),
                     g.Sum(x => x.DamageOut),
-                    (g.Count(x => x.AttackType.Contains("Dodge")) == 0) ? 100 : 100 - ((double)g.Count(x => x.AttackType.Contains("Dodge")) / (double)g.Count()) * 100,
+                    (g.Count(x => x.AttackType.Contains("Dodge")) == 0) ? 100 : 100 - ((double)g.Count(x => x.AttackType.Contains("Dodge")) / g.Count()) * 100,
                     (g.Sum(x => x.DamageOut) == 0) ? 0 : (g.Sum(x => x.DamageIn) / g.Sum(x => x.DamageOut)) * 100,
-                    (g.Count(x => x.AttackType.Contains("Critical")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Critical")) / (double)g.Count()) * 100,
-                    (g.Count(x => x.AttackType.Contains("Flank")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Flank")) / (double)g.Count()) * 100,
+                    (g.Count(x => x.AttackType.Contains("Critical")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Critical")) / g.Count()) * 100,
+                    (g.Count(x => x.AttackType.Contains("Flank")) == 0) ? 0 : ((double)g.Count(x => x.AttackType.Contains("Flank")) / g.Count()) * 100,
                     (g.Count(x => x.AttackType.Contains("Kill")) == 0) ? 0 : g.Count(x => x.AttackType.Contains("Kill"))
                 ))
                 .OrderByDescending(r => r.dmgin);

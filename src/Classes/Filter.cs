@@ -72,7 +72,7 @@ namespace NCLA.Classes
 			return new StandardValuesCollection(Array.ConvertAll(
 				typeof(CombatLogRow)
 					.GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance), 
-				new Converter<PropertyInfo, string>(delegate (PropertyInfo field) { return field.Name; })));
+				new Converter<PropertyInfo, string>(delegate (PropertyInfo property) { return property.Name; })));
 		}
 	}
 }

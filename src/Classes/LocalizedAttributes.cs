@@ -21,13 +21,13 @@ namespace NCLA.Classes
 		{
 			get
 			{
-				string displayName = _resourceManager.GetString(_resourceKey);
+				string description = _resourceManager.GetString(_resourceKey);
 
 				// A missing or blank resource shows as [[key]], which keeps untranslated keys
 				// visible.
-				return string.IsNullOrWhiteSpace(displayName)
+				return string.IsNullOrWhiteSpace(description)
 					? string.Format("[[{0}]]", _resourceKey)
-					: displayName;
+					: description;
 			}
 		}
 	}
@@ -72,11 +72,11 @@ namespace NCLA.Classes
 		/// </summary>
 		protected override string GetLocalizedString(string value)
 		{
-			string displayName = _resourceManager.GetString(_resourceKey);
+			string category = _resourceManager.GetString(_resourceKey);
 
-			return string.IsNullOrWhiteSpace(displayName)
+			return string.IsNullOrWhiteSpace(category)
 				? string.Format("[[{0}]]", _resourceKey)
-				: displayName;
+				: category;
 		}
 	}
 }

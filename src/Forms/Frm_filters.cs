@@ -44,11 +44,11 @@ namespace NCLA.Forms
 
 				// Source may hold a plain string, as set in button2_Click, so it is type-checked
 				// before the cast.
-				var cnt = (listBox1.SelectedItem as Filter)?.Source;
+				var source = (listBox1.SelectedItem as Filter)?.Source;
 
-				if (cnt?.GetType() == typeof(ComboBox))
+				if (source?.GetType() == typeof(ComboBox))
 				{
-					((ComboBox)cnt).Text = "";
+					((ComboBox)source).Text = "";
 				}
 
 				mainForm.Filters.Remove(listBox1.SelectedItem as Filter);

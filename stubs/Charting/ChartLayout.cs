@@ -430,7 +430,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private static Brush MakeBrush(Series series, Color color, int alpha)
         {
-            var fill = Color.FromArgb(Math.Min(alpha, (int)color.A), color);
+            var fill = Color.FromArgb(Math.Min(alpha, color.A), color);
             return series.BackHatchStyle == ChartHatchStyle.DarkUpwardDiagonal
                 ? new HatchBrush(HatchStyle.DarkUpwardDiagonal, fill, Color.FromArgb(fill.A / 3, fill))
                 : (Brush)new SolidBrush(fill);
