@@ -33,10 +33,8 @@ namespace NCLA
             /// </summary>
             public double Damage { get; set; }
             /// <summary>
-            /// The val argument must be the running total of damage up to dt, not the damage of one
-            /// hit. The DPS over a span is the difference of two totals divided by the seconds
-            /// between them. For example, 1000 at t and 4000 at t+3s gives (4000-1000)/3 = 1000 per
-            /// second.
+            /// val is the damage summed over the minute dt; a minute with no hits gets 0 from
+            /// AlignDPSResults. The chart plots it as it is.
             /// </summary>
             public DPSResult(DateTime dt, double val)
             {
@@ -239,7 +237,7 @@ namespace NCLA
 
         /// <summary>
         /// One row per skill used against a target. The count and kills fields are ints and
-        /// everything else is a double, so a swap between any two doubles at a call site goes
+        /// everything but skill is a double, so a swap between any two doubles at a call site goes
         /// unnoticed.
         /// </summary>
         private class TargetCurentDD
@@ -423,7 +421,7 @@ namespace NCLA
             public int deaths { get; set; }
 
             /// <summary>
-            /// This takes fifteen doubles by position and one int for deaths at the end. Each
+            /// This takes fourteen doubles by position and one int for deaths at the end. Each
             /// healing group follows the pattern out, then in, then eff, first for all healing and
             /// then again for self-healing. A swap anywhere shifts the numbers into the wrong
             /// columns without any error.

@@ -41,8 +41,8 @@ namespace NCLA.Classes
 		}
 
 		/// <summary>
-		/// Setting replaces all items and raises one Reset instead of an event per item; null is
-		/// ignored and leaves the items unchanged.
+		/// Setting replaces all items and raises a Reset for the clearing and one for the new items,
+		/// instead of an event per item; null is ignored and leaves the items unchanged.
 		/// </summary>
 		public IList<t> DataSource
 		{
@@ -53,7 +53,7 @@ namespace NCLA.Classes
 				{
 					ClearItems();
 					// Event raising is switched off while adding so only the final Reset reaches
-					// listeners.
+					// listeners for the added items.
 					RaiseListChangedEvents = false;
 					foreach (var item in value)
 					{

@@ -6,7 +6,7 @@ using NCLA.Classes;
 namespace NCLA.Classes
 {
 	/// <summary>
-	/// One combat log entry; the attributes drive how a property grid shows it.
+	/// One combat log entry; the log grid makes a column of each property, headed by its display name.
 	/// </summary>
 	public class CombatLogRow : ICloneable
 	{
