@@ -13,7 +13,7 @@ namespace NCLA
     {
         private void GetLogFiles()
         {
-            long tmp = 0;
+            long totalSize = 0;
             long maxlenght = 40000000l;
             if (Directory.Exists(Properties.Settings.Default.CombatLogFolder))
             {
@@ -22,7 +22,7 @@ namespace NCLA
                 var query = from f in d.EnumerateFiles("CombatLog*.Log", SearchOption.TopDirectoryOnly)
                     select f;
 
-                var query1 = query.Select(x =>
+                var recentFiles = query.Select(x =>
                 {
                     x.Refresh();
                     return x;
@@ -32,9 +32,9 @@ namespace NCLA
 
                 // Newest files first, taken while their running total size stays within 40,000,000
                 // bytes; the first file that crosses the limit and all older ones are left out.
-                lastFilesiFileInfos = query1.TakeWhile(p => (tmp += p.Length) <= maxlenght).ToArray();
+                lastFileInfos = recentFiles.TakeWhile(p => (totalSize += p.Length) <= maxlenght).ToArray();
 
-                foreach (var fileinfo in lastFilesiFileInfos)
+                foreach (var fileinfo in lastFileInfos)
                 {
                     var logfile = new LogFile
                     {
@@ -45,18 +45,18 @@ namespace NCLA
 
                     // Files are matched by name only, so a file already in the list keeps its Rows
                     // and is not added twice.
-                    if (!IsFileExist(logfile))
+                    if (!IsFileListed(logfile))
                     {
                         this.logFilesList.Add(logfile);
                     }
                 }
                 // Files that aged or no longer fit the size limit leave the list.
-                this.logFilesList.RemoveAll(x => !lastFilesiFileInfos.Any(f => f.Name.Equals(x.File.Name)));
+                this.logFilesList.RemoveAll(x => !lastFileInfos.Any(f => f.Name.Equals(x.File.Name)));
                 return;
             }
             ExLog.Info(Strings.Reloader_GetLogFiles_nofolder);
         }
-        private bool IsFileExist(LogFile file)
+        private bool IsFileListed(LogFile file)
         {
             if (this.logFilesList.Count > 0)
             {
@@ -69,7 +69,7 @@ namespace NCLA
         }
         #region User Methods
 
-        private List<string> fl = new List<string>();
+        private List<string> lines = new List<string>();
 
         public event EventHandler LoadTaskFinished = delegate { };
         public Reloader(MainForm frm, FrmProgress frmProgress, Frm_overlay frmOverlay, bool isbatch)
@@ -113,7 +113,7 @@ namespace NCLA
         private int incorrect_lines;
         private int null_lines;
         private int short_lines;
-        private FileInfo[] lastFilesiFileInfos;
+        private FileInfo[] lastFileInfos;
 
         public BindingListInvoked<CombatLogRow> CombatLogRows
         {
@@ -200,7 +200,7 @@ namespace NCLA
                 // file is read.
                 if (_isbatch)
                 {
-                    int tmp = 0;
+                    int lineCount = 0;
 
                     foreach (var f in this.logFilesList.OrderBy(x => x.File.CreationTime))
                     {
@@ -209,14 +209,14 @@ namespace NCLA
                         {
                             while (!sr.EndOfStream)
                             {
-                                this.fl.Add(sr.ReadLine());
+                                this.lines.Add(sr.ReadLine());
 
-                                tmp++;
+                                lineCount++;
 
                             }
                         }
-                        f.Rows = tmp;
-                        tmp = 0;
+                        f.Rows = lineCount;
+                        lineCount = 0;
                     }
                 }
                 else
@@ -227,7 +227,7 @@ namespace NCLA
 
                         while (!sr.EndOfStream)
                         {
-                            this.fl.Add(sr.ReadLine());
+                            this.lines.Add(sr.ReadLine());
                         }
 
                     }
@@ -257,19 +257,19 @@ namespace NCLA
                 Diff = this._lastRow;
                 FrmProgress.ProgressString ps = this._frmProgress.SetProgressText;
 
-                this.fl.Clear();
+                this.lines.Clear();
 
                 this.ReadFileString();
 
 
-                if (this.fl.Count == 0)
+                if (this.lines.Count == 0)
                 {
                     ExLog.Info("Nothing to read. Record the log or change folder.");
                 }
 
                 // Progress text is shown only on a first full read of more than 3000 lines, every
                 // 100 loaded lines.
-                if (this.fl.Count > 3000 && _lastRow == 0)
+                if (this.lines.Count > 3000 && _lastRow == 0)
                 {
                     lookprogressbar = true;
                 }
@@ -277,7 +277,7 @@ namespace NCLA
                 // A shorter line list than last time means the file was replaced or truncated, so
                 // the rows read so far are dropped, reading restarts from the first line and
                 // counters reset.
-                if (_lastRow > this.fl.Count)
+                if (_lastRow > this.lines.Count)
                 {
                     _lastRow = 0;
                     Diff = 0;
@@ -291,15 +291,15 @@ namespace NCLA
                     firstread = true;
                 }
 
-                for (var laRow = _lastRow; laRow <= this.fl.Count - 1; laRow++)
+                for (var lineIndex = _lastRow; lineIndex <= this.lines.Count - 1; lineIndex++)
                 {
                     _CancellationTokenSource.Token.ThrowIfCancellationRequested();
-                    if (string.IsNullOrEmpty(this.fl[laRow]))
+                    if (string.IsNullOrEmpty(this.lines[lineIndex]))
                     {
                         _lastRow = _lastRow + 1; null_lines++;
                         continue;
                     }
-                    _fsValues = this.fl[laRow].Split(',');
+                    _fsValues = this.lines[lineIndex].Split(',');
 
                     if (_fsValues.Count() < 12) { _lastRow = _lastRow + 1; short_lines++; continue; }
                     // A skill name containing a comma arrives quoted and split across fields 6 and
@@ -314,7 +314,7 @@ namespace NCLA
                     }
                     // Exactly twelve fields are required after the merge; any other count is
                     // counted as incorrect and the raw line is logged.
-                    if (_fsValues.Count() != 12) { _lastRow = _lastRow + 1; incorrect_lines++; ExLog.Info(this.fl[laRow]); continue; }
+                    if (_fsValues.Count() != 12) { _lastRow = _lastRow + 1; incorrect_lines++; ExLog.Info(this.lines[lineIndex]); continue; }
 
                     var _row = new CombatLogRow();
 
@@ -359,7 +359,7 @@ namespace NCLA
                     if (lookprogressbar)
                     {
                         if (_lastRow % 100 == 0)
-                            ps("Loaded: " + _lastRow + " of " + fl.Count);
+                            ps("Loaded: " + _lastRow + " of " + lines.Count);
                     }
 
                 }
@@ -458,7 +458,7 @@ namespace NCLA
         public void Dispose()
         {
             // Stops further ticks before cancelling the running pass.
-            _reloadTimer.Change(-1, -1);
+            _reloadTimer.Change(Timeout.Infinite, Timeout.Infinite);
             CancellationTokenSource?.Cancel();
             this.DisposeManagedResources();
         }
