@@ -78,15 +78,15 @@ namespace NCLA
         }
         private void AlignDPSResults()
         {
-            if (!IsFileOpen()) { return; };
-            if (_reloader.CombatLogRows.Count <= 0) { return; };
+            if (!IsFileOpen()) { return; }
+            if (_reloader.CombatLogRows.Count <= 0) { return; }
             try
             {
                 // This takes the first and last rows as the log's time span, so it relies on
                 // CombatLogRows being in time order.
                 DateTime endTime = _reloader.CombatLogRows[_reloader.CombatLogRows.Count - 1].DateTime,
                     startTime = _reloader.CombatLogRows[0].DateTime;
-                var temp = new Dictionary<string, IEnumerable<DPSResult>>();
+                var aligned = new Dictionary<string, IEnumerable<DPSResult>>();
 
                 // Seconds are dropped so these dates match the minute keys built in
                 // GenerateDpsChart. Otherwise Contains would never match, and every minute would
@@ -107,12 +107,12 @@ namespace NCLA
                     }
                     // The keys are trimmed here, and these trimmed names become the series names
                     // in ResultToSeries.
-                    temp.Add(keyValuePair.Key.Trim(), resultList);
+                    aligned.Add(keyValuePair.Key.Trim(), resultList);
                     // Each player's gap filling must start again from the first minute. Without
                     // this reset, the next player would begin where the last one stopped.
                     chekingDate = new DateTime(startTime.Year, startTime.Month, startTime.Day, startTime.Hour, startTime.Minute, 0);
                 }
-                DPSDic = temp;
+                DPSDic = aligned;
             }
             catch (Exception ex)
             {
@@ -127,7 +127,7 @@ namespace NCLA
                 {
                     var newSereis = new Series
                     {
-                        Name = points.Key.ToString(),
+                        Name = points.Key,
                         BackHatchStyle = ChartHatchStyle.DarkUpwardDiagonal,
                         BorderDashStyle = ChartDashStyle.Solid,
                         BorderWidth = 2,
@@ -183,7 +183,7 @@ namespace NCLA
                         res.Add(new EffResult(chekingDate, 0, 0));
                     }
                 }
-                return res; ;
+                return res;
             }
             catch (Exception ex)
             {
@@ -206,11 +206,11 @@ namespace NCLA
             this.chart12.DataSource = null;
             try
             {
-                var dpsTextRowses =
+                var playerHits =
                     from r in _reloader.FiltredCombatLogRows
                     where r.SkillType == "Physical" && r.DamageIn > 0 && r.SourceDesc != "" && r.SourceDesc.Substring(0, 1).Equals("P") && r.AttackType != "ShowPowerDisplayName"
                     select new { Time = new DateTime(r.DateTime.Ticks - (r.DateTime.Ticks % TimeSpan.FromSeconds(10).Ticks)), r.DamageIn, r.DamageOut };
-                var effRows = dpsTextRowses.GroupBy(r => r.Time).Select(g => new EffResult(g.Key, g.Sum(x => x.DamageIn), g.Sum(x => x.DamageIn) / g.Sum(x => x.DamageOut) * 100)).ToList();
+                var effRows = playerHits.GroupBy(r => r.Time).Select(g => new EffResult(g.Key, g.Sum(x => x.DamageIn), g.Sum(x => x.DamageIn) / g.Sum(x => x.DamageOut) * 100)).ToList();
                 if (!effRows.Any()) return;
                 var alignedEffs = AlignEff(effRows).ToArray();
                 this.chart12.Series[0].Points.DataBind(alignedEffs, "Time", "Eff", null);

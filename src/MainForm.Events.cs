@@ -20,7 +20,7 @@ namespace NCLA
         {
             // The time span is exclusive at both ends, so rows stamped exactly at the start or end
             // time are left out of this chart and the ones below.
-            var skilltypes = from r in _reloader.FiltredCombatLogRows
+            var kills = from r in _reloader.FiltredCombatLogRows
                              where r.DateTime > StartDateTime && r.DateTime < EndDateTime &&
                              (r.AttackType.Contains("Kill"))
                              group r by new
@@ -36,7 +36,7 @@ namespace NCLA
                              select r;
             // After grouping by source, every row is already distinct, so Distinct changes nothing
             // here.
-            chart7.DataSource = skilltypes.Distinct();
+            chart7.DataSource = kills.Distinct();
             chart7.Series[0].YValueMembers = "Убийств";
             chart7.Series[0].LabelFormat = "N0";
             chart7.Series[0].XValueMember = "Атакующий";
@@ -48,7 +48,7 @@ namespace NCLA
 
         private void GenerateGetDamageChart()
         {
-            var skilltypes = from r in _reloader.FiltredCombatLogRows
+            var damageTaken = from r in _reloader.FiltredCombatLogRows
                              where r.DateTime > StartDateTime && r.DateTime < EndDateTime &&
                              (r.SkillType == "Physical" && r.DamageIn != 0 && r.Source != "" && r.AttackType != "ShowPowerDisplayName")
                              group r by new
@@ -62,7 +62,7 @@ namespace NCLA
                              } into r
                              orderby r.ПолученныйУрон descending
                              select r;
-            chart6.DataSource = skilltypes.Distinct();
+            chart6.DataSource = damageTaken.Distinct();
             chart6.Series[0].YValueMembers = "ПолученныйУрон";
             chart6.Series[0].XValueMember = "Объект";
             chart6.Series[0].LabelFormat = "N0";
@@ -73,7 +73,7 @@ namespace NCLA
 
         private void GenerateActivChart()
         {
-            var skilltypes = from r in _reloader.FiltredCombatLogRows
+            var actions = from r in _reloader.FiltredCombatLogRows
                              where r.DateTime > StartDateTime && r.DateTime < EndDateTime &&
                              (r.Source != "" && r.AttackType != "ShowPowerDisplayName")
                              group r by new
@@ -87,7 +87,7 @@ namespace NCLA
                              } into r
                              orderby r.Действий descending
                              select r;
-            chart5.DataSource = skilltypes.Distinct();
+            chart5.DataSource = actions.Distinct();
             chart5.Series[0].YValueMembers = "Действий";
             chart5.Series[0].XValueMember = "Атакующий";
             chart5.Series[0].LabelFormat = "N0";
@@ -209,7 +209,7 @@ namespace NCLA
             {
                 // Reloading is paused while the cell menu is open, so the grid does not rebind
                 // under the clicked row; the menu's Closed handler starts it again.
-                _reloader._reloadTimer.Change(-1, -1);
+                _reloader._reloadTimer.Change(Timeout.Infinite, Timeout.Infinite);
                 exDataGridView1.CurrentCell =
                     exDataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 exDataGridView1.CurrentCell.Selected = true;
@@ -219,8 +219,7 @@ namespace NCLA
         }
         private void ВыбратьToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var columnindex = exDataGridView1.CurrentCell.ColumnIndex;
-            DataGridViewColumn column = exDataGridView1.Columns[columnindex];
+            DataGridViewColumn column = exDataGridView1.Columns[exDataGridView1.CurrentCell.ColumnIndex];
             ChangeFilter(typeof(CombatLogRow).GetProperty(column.Name), exDataGridView1.CurrentCell.Value.ToString(), sender, FilterType.Include);
             // The timer is restarted with a 2000 ms delay and then runs at the reloader's
             // interval.
@@ -230,8 +229,7 @@ namespace NCLA
 
         private void исключитьЗначениеToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var columnindex = exDataGridView1.CurrentCell.ColumnIndex;
-            DataGridViewColumn column = exDataGridView1.Columns[columnindex];
+            DataGridViewColumn column = exDataGridView1.Columns[exDataGridView1.CurrentCell.ColumnIndex];
             ChangeFilter(typeof(CombatLogRow).GetProperty(column.Name), exDataGridView1.CurrentCell.Value.ToString(), sender, FilterType.Exclude);
             _reloader._reloadTimer.Change(2000, _reloader._interval);
             RefreshReports();
@@ -303,7 +301,7 @@ namespace NCLA
         private void ОткрытьToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (IsFileOpen())
-                _reloader._reloadTimer.Change(-1, -1);
+                _reloader._reloadTimer.Change(Timeout.Infinite, Timeout.Infinite);
             openFileDialog1.FileName = "";
             openFileDialog1.InitialDirectory = NCLA.Properties.Settings.Default.CombatLogFolder;
             openFileDialog1.Filter = "CombatLogs (.log) | CombatLog*.log";
@@ -629,7 +627,7 @@ namespace NCLA
 
         private void выходToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _reloader?._reloadTimer.Change(-1, -1);
+            _reloader?._reloadTimer.Change(Timeout.Infinite, Timeout.Infinite);
             this.Close();
         }
 
@@ -770,8 +768,8 @@ namespace NCLA
                 // A cancelled token source cannot be reset, so a new one is needed before the next
                 // read.
                 _reloader.CancellationTokenSource = new CancellationTokenSource();
-                // The timer is started again with a 2000 ms delay, then runs at the configured
-                // interval; the file dialog stopped it before the file was chosen.
+                // The timer is started again with a 2000 ms delay, then runs at the reloader's
+                // interval; an open through the file dialog had stopped it.
                 _reloader._reloadTimer.Change(2000, _reloader._interval);
             }
         }

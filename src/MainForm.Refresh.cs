@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using NCLA.Classes;
 using NCLA.Properties;
@@ -13,7 +14,7 @@ namespace NCLA
 
         /// <summary>
         /// Passing false keeps bound data sources but still resets zoom, filters, manual time range
-        /// and all summary labels.
+        /// and the comparison's summary labels.
         /// </summary>
         private void ClearReports(bool clearsource)
         {
@@ -40,7 +41,7 @@ namespace NCLA
                 chart7.DataSource = null;
                 chart8.DataSource = null;
                 chart9.DataSource = null;
-            };
+            }
 
             // Reset sizes match the default of the 30/60/15 zoom buttons for chart9 and the
             // 90-point window of the two linked charts.
@@ -177,8 +178,8 @@ namespace NCLA
                         _reloader.ReadTask.Wait();
                         // Stops the reload timer while reports are built, so a new read cannot start
                         // mid-refresh.
-                        _reloader._reloadTimer.Change(-1, -1);
-                        // Dates are set before filters because the filters use the chosen time range.
+                        _reloader._reloadTimer.Change(Timeout.Infinite, Timeout.Infinite);
+                        // Dates are set first because the reports below use the chosen time range.
                         SetDateTime();
                         ApplyFilters();
 
@@ -233,7 +234,7 @@ namespace NCLA
                     }
                     catch (Exception e)
                     {
-                        // The post runs outside the try below, so a failing report is logged here.
+                        // The post runs outside RefreshReports' try, so a failing report is logged here.
                         ExLog.Error(e.Message, e);
                     }
 
