@@ -1,13 +1,10 @@
 namespace NCLA
 {
 	/// <summary>
-	/// Уровни рапортования
+	/// Уровни рапортования. Only Error changes how a row is drawn in the console.
 	/// </summary>
 	public enum LogLevel
 	{
-		/// <summary>
-		/// Only Error changes how a row is drawn in the console.
-		/// </summary>
 		None = 0,
 		Debug = 1,
 		Info = 2,

@@ -1,7 +1,7 @@
 namespace NCLA.Forms
 {
 	/// <summary>
-	/// Классы
+	/// Классы. Numbering starts at 1, so the default value 0 is not a named class.
 	/// </summary>
 	public enum Классы
 	{
@@ -35,7 +35,7 @@ namespace NCLA.Forms
 		/// </summary>
 		Пал,
 		/// <summary>
-		/// Numbering starts at 1, so the default value 0 is not a named class.
+		/// ЧК
 		/// </summary>
 		ЧК
 	}

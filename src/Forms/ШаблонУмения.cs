@@ -1,13 +1,10 @@
 namespace NCLA.Forms
 {
 	/// <summary>
-	/// Шаблон умения
+	/// Шаблон умения: a skill name together with the class, path and skill type it belongs to.
 	/// </summary>
 	public class ШаблонУмения
 	{
-		/// <summary>
-		/// Skill name together with the class, path and skill type it belongs to.
-		/// </summary>
 		public string    Умение { get; set; }
 		public Классы    Класс  { get; set; }
 		public Ветки     Ветка  { get; set; }
